@@ -1,0 +1,147 @@
+/*
+ * Spawns enemies from queued arrays of wave definitions. mAddToQueue wraps each array in a
+ * clEntry, and Update advances the entries' timers by the frame time, but only while the manager
+ * is enabled and the game is not paused. When an entry's timer passes the current wave's
+ * pTimeRelease, one enemy is built for that wave's next path and the timer restarts. After the
+ * wave's last path the entry moves on to its next wave, and after its last wave the entry leaves
+ * the queue.
+ */
+using UnityEngine;
+using System.Collections.Generic;
+
+public class clEnemyManager : MonoBehaviour {
+
+	public class clEntry {
+		/// <summary>
+		/// pWaveIndex only moves forward through pWave, while pPathIndex wraps to 0 at the end of
+		/// each wave.
+		/// </summary>
+		public int pWaveIndex;
+		public int pPathIndex;
+		/// <summary>
+		/// Seconds since this entry was queued or last released an enemy.
+		/// </summary>
+		public float pTimeCount;
+		public clEnemyDefs.stEnemyWaveDef[] pWave;
+
+		public clEntry(clEnemyDefs.stEnemyWaveDef[] aWave) {
+			this.pWaveIndex = 0;
+			this.pPathIndex = 0;
+			this.pTimeCount = 0.0f;
+			this.pWave = aWave;
+		}
+
+	}// End of Class 'clEntry'.
+
+
+	public class clQueue {
+		public List<clEnemyManager.clEntry> pEntry;
+
+		public clQueue() {
+			this.pEntry = new List<clEnemyManager.clEntry>();
+		}
+
+	}// End of Class 'clQueue'.
+
+
+	private bool pEnabled;
+	private float pDeltaTime;
+	private clEnemyManager.clQueue pQueue = new clEnemyManager.clQueue();
+
+
+
+	/////////////////////////////////////////////////////////////////////////
+	private void mProcessQueue() {
+		// The count is read before the loop, so a removal inside the loop does not change how many
+		// passes run.
+		int waveCount = this.pQueue.pEntry.Count;
+		int queueIndex = 0;
+
+		for (int i = 0; i < waveCount; i++) {
+			clEnemyManager.clEntry queEntry = this.pQueue.pEntry[queueIndex];
+
+			int waveIndex = queEntry.pWaveIndex;
+			// With a pTimeRelease of 0.5 and three paths, that wave's three enemies appear about
+			// 0.5 s apart, and the timer only grows on frames that release nothing.
+			if (queEntry.pTimeCount > queEntry.pWave[waveIndex].pTimeRelease) {
+				int enemyID = queEntry.pWave[waveIndex].pEnemyID;
+				int pathIndex = queEntry.pPathIndex;
+
+				GameObject enemyPrefab = clGameRefs.pAssetManager.pScript.mCreateAsset(3, enemyID);
+				float angle = queEntry.pWave[waveIndex].pPath[pathIndex].pAngle;
+
+				clEnemy enemy = enemyPrefab.GetComponent<clEnemy>();
+				// The path's angle goes to mDefaults with speed 0, using the same type number 3 as
+				// the asset request above; mSetUp then takes the path and the wave's weapons.
+				enemy.mDefaults(3, enemyID, angle, 0.0f);
+				enemy.mSetUp(queEntry.pWave[waveIndex].pPath[pathIndex], queEntry.pWave[waveIndex].pWeapons);
+
+				enemyPrefab.SetActive(true);
+
+				queEntry.pPathIndex += 1;
+				int numOfPaths = queEntry.pWave[waveIndex].pPath.Length;
+				if (queEntry.pPathIndex == numOfPaths) {
+					queEntry.pPathIndex = 0;
+					queEntry.pWaveIndex++;
+					int numOfWaves = queEntry.pWave.Length;
+					if (queEntry.pWaveIndex >= numOfWaves) {
+						this.pQueue.pEntry.Remove(queEntry);
+					}
+					else {
+						queueIndex++;
+					}
+				}
+				// The timer restarts after every release, so the next path, or the next wave's
+				// first path, waits a full release interval.
+				queEntry.pTimeCount = 0.0f;
+
+			}
+			else
+				queEntry.pTimeCount += pDeltaTime;
+
+		}
+
+	}// End of Function 'mProcessQueue'.
+
+
+	/////////////////////////////////////////////////////////////////////////
+	public void mAddToQueue(clEnemyDefs.stEnemyWaveDef[] aWaveDef) {
+		clEnemyManager.clEntry queue = new clEnemyManager.clEntry(aWaveDef);
+		this.pQueue.pEntry.Add(queue);
+
+	}// End of Function 'mAddToQueue'.
+
+
+	/////////////////////////////////////////////////////////////////////////
+	public void mClearQueue() {
+		this.pQueue.pEntry.Clear();
+
+	}// End of Function 'mClearQueue'.
+
+
+	/////////////////////////////////////////////////////////////////////////
+	public void mEnabled(bool aEnable) {
+		this.pEnabled = aEnable;
+
+	}// End of Function 'mEnabled'.
+
+
+	/////////////////////////////////////////////////////////////////////////
+	void Start () {
+		this.pEnabled = true;
+
+	}// End of Function 'Start'.
+
+
+	/////////////////////////////////////////////////////////////////////////
+	void Update () {
+		if (this.pEnabled && !clGameData.pPaused) {
+			this.pDeltaTime = Time.deltaTime;
+			this.mProcessQueue();
+		}
+
+	}// End of Function 'Update'.
+
+
+
+}// End of Class.
