@@ -64,6 +64,11 @@ public class clAssetManager : MonoBehaviour
 	/// Holds every pooled copy of one asset ID; copies are told apart only by whether their
 	/// GameObject is active.
 	/// </summary>
+	public static class enAssetType
+	{
+		public const int Barrier			= clGameDefs.cTYPEGREMLINS;
+	}
+
 	public struct stFolder
 	{
 		public List<stAsset>				pAsset;
@@ -162,7 +167,7 @@ public class clAssetManager : MonoBehaviour
 				
 		// The outer loop is the copy count and the inner loop walks IDs, so each pass adds one
 		// copy to every folder from aStartIdx up to aAssetCount-1. For example, mines with 20
-		// copies would give 60 instances, 20 per folder, if gMINE_COUNT were 3.
+		// copies would give 60 instances, 20 per folder, if cTYPE_COUNT were 3.
 		for (int	el = 0; el < aElementCount; el++)
 		{
 			for (int i = aStartIdx; i < aAssetCount; i++)
@@ -577,7 +582,7 @@ public class clAssetManager : MonoBehaviour
 			case 0:
 				mCreateAssetCache(clGameDefs.cTYPEGREMLINS, 
 								  0, 
-								  clBarrierDefs.gGREMLIN_COUNT, 
+								  clBarrierDefs.cTYPE_COUNT, 
 								  clBarrierDefs.cASSET_PATH, 
 								  clBarrierDefs.cTYPES_DEF,
 								  4);
@@ -586,7 +591,7 @@ public class clAssetManager : MonoBehaviour
 			case 1:
 				mCreateAssetCache(clGameDefs.cTYPEENEMY, 
 								  0, 
-								  clEnemyDefs.gENEMY_COUNT, 
+								  clEnemyDefs.cTYPE_COUNT, 
 								  clEnemyDefs.cASSET_PATH, 
 								  clEnemyDefs.cTYPES_DEF,
 								  5);
@@ -595,7 +600,7 @@ public class clAssetManager : MonoBehaviour
 			case 2:
 				mCreateAssetCache(clGameDefs.cTYPEBOSS, 
 								  0, 
-								  clBossDefs.gBOSS_COUNT, 
+								  clBossDefs.cTYPE_COUNT, 
 								  clBossDefs.cASSET_PATH, 
 								  clBossDefs.cTYPES_DEF,
 								  1);
@@ -604,7 +609,7 @@ public class clAssetManager : MonoBehaviour
 			case 3:
 				mCreateAssetCache(clGameDefs.cTYPEMINE, 
 								  0, 
-								  clMineDefs.gMINE_COUNT, 
+								  clMineDefs.cTYPE_COUNT, 
 								  clMineDefs.cASSET_PATH, 
 								  clMineDefs.cTYPES_DEF,
 								  20);
@@ -613,7 +618,7 @@ public class clAssetManager : MonoBehaviour
 			case 4:
 				mCreateAssetCache(clGameDefs.cTYPEZONE, 
 								  0, 
-								  clZoneDefs.gZONE_COUNT, 
+								  clZoneDefs.cTYPE_COUNT, 
 								  clZoneDefs.cASSET_PATH, 
 								  clZoneDefs.cTYPES_DEF,
 								  10);
@@ -622,7 +627,7 @@ public class clAssetManager : MonoBehaviour
 			case 5:
 				mCreateAssetCache(clGameDefs.cTYPETUTORIAL, 
 								  0, 
-								  clTutorialDefs.gTUTORIAL_COUNT, 
+								  clTutorialDefs.cTYPE_COUNT, 
 								  clTutorialDefs.cASSET_PATH, 
 								  clTutorialDefs.cTYPES_DEF,
 								  1);
@@ -631,7 +636,7 @@ public class clAssetManager : MonoBehaviour
 			case 6:
 				mCreateAssetCache(clGameDefs.cTYPEPROJECTILE, 
 								  0, 
-								  clProjectileDefs.gPROJECTILE_COUNT, 
+								  clProjectileDefs.cTYPE_COUNT, 
 								  clProjectileDefs.cASSET_PATH, 
 								  clProjectileDefs.cTYPES_DEF,
 								  30);
@@ -668,13 +673,13 @@ public class clAssetManager : MonoBehaviour
 	{			
 		// Runs in Awake so the folders exist before any Start method, mPerformCache or
 		// mCreateAsset call.
-		mCreateAssetFolderList(ref pBarriers,	clBarrierDefs.gGREMLIN_COUNT);
-		mCreateAssetFolderList(ref pEnemies,	clEnemyDefs.gENEMY_COUNT);
-		mCreateAssetFolderList(ref pBosses,		clBossDefs.gBOSS_COUNT);
-		mCreateAssetFolderList(ref pMines,		clMineDefs.gMINE_COUNT);
-		mCreateAssetFolderList(ref pZones,		clZoneDefs.gZONE_COUNT);
-		mCreateAssetFolderList(ref pTutorial,	clTutorialDefs.gTUTORIAL_COUNT);
-		mCreateAssetFolderList(ref pProjectiles,clProjectileDefs.gPROJECTILE_COUNT);		
+		mCreateAssetFolderList(ref pBarriers,	clBarrierDefs.cTYPE_COUNT);
+		mCreateAssetFolderList(ref pEnemies,	clEnemyDefs.cTYPE_COUNT);
+		mCreateAssetFolderList(ref pBosses,		clBossDefs.cTYPE_COUNT);
+		mCreateAssetFolderList(ref pMines,		clMineDefs.cTYPE_COUNT);
+		mCreateAssetFolderList(ref pZones,		clZoneDefs.cTYPE_COUNT);
+		mCreateAssetFolderList(ref pTutorial,	clTutorialDefs.cTYPE_COUNT);
+		mCreateAssetFolderList(ref pProjectiles,clProjectileDefs.cTYPE_COUNT);		
 	}
 	
 	//=============================================================================

@@ -33,7 +33,7 @@ public class clBarrier_B : clBarrier
 	            {				
 		            // Random.Range with ints excludes its upper bound, so Barrier_93 is never
 		            // chosen.
-		            int			soundID			= Random.Range( (int)clSoundDefs.enSounds.Barrier_72, (int)clSoundDefs.enSounds.Barrier_93 );			
+		            int			soundID			= Random.Range( (int)clAudioDefs.enSounds.Barrier_72, (int)clAudioDefs.enSounds.Barrier_93 );			
         		    clGameRefs.pSoundManager.mPlaySound(soundID);
         		    hasMadeSound = true;
 	            }	

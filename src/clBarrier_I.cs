@@ -34,7 +34,7 @@ public class clBarrier_I : clBarrier
 	            {				
 		            // The int overload of Random.Range excludes its upper bound, so Barrier_93
 		            // itself is never picked.
-		            int			soundID			= Random.Range( (int)clSoundDefs.enSounds.Barrier_72, (int)clSoundDefs.enSounds.Barrier_93 );			
+		            int			soundID			= Random.Range( (int)clAudioDefs.enSounds.Barrier_72, (int)clAudioDefs.enSounds.Barrier_93 );			
         		    clGameRefs.pSoundManager.mPlaySound(soundID);
         		    hasMadeSound = true;
 	            }	

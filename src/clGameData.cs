@@ -15,6 +15,19 @@ public class clGameData
 	//*****************************************************************************	***
 	//		T Y P E   D E C L A R A T I O N S 
 	//*****************************************************************************	***
+	public static class enObjectType
+	{
+		public const int Player			= clGameDefs.cGAME_ELEMENT_PLAYER;
+		public const int Barrier		= clGameDefs.cGAME_ELEMENT_BARRIER;
+		public const int Enemy			= clGameDefs.cGAME_ELEMENT_ENEMY;
+		public const int Boss			= clGameDefs.cGAME_ELEMENT_BOSS;
+		public const int Mine			= clGameDefs.cGAME_ELEMENT_MINE;
+		public const int Zone			= clGameDefs.cGAME_ELEMENT_ZONE;
+		public const int Tutorial		= clGameDefs.cGAME_ELEMENT_TUTORIAL;
+		public const int Projectile		= clGameDefs.cGAME_ELEMENT_PROJECTILE;
+		public const int Particle		= clGameDefs.cGAME_ELEMENT_PARTICLE;
+	}
+
 	public enum enGameMode
 	{
 		/// <summary>

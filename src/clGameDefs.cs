@@ -140,6 +140,37 @@ public class clGameDefs  {
 	/// Floating score points count as an element kind of their own, with code 102.
 	/// </summary>
 	public const int cGAME_ELEMENT_POINTS		= 102;
+
+	// The same codes as asset kinds for clAssetManager and element kinds for clPlayfield's folders.
+	public const int cTYPEGREMLINS				= cGAME_ELEMENT_BARRIER;
+	public const int cTYPEENEMY					= cGAME_ELEMENT_ENEMY;
+	public const int cTYPEBOSS					= cGAME_ELEMENT_BOSS;
+	public const int cTYPEMINE					= cGAME_ELEMENT_MINE;
+	public const int cTYPEZONE					= cGAME_ELEMENT_ZONE;
+	public const int cTYPETUTORIAL				= cGAME_ELEMENT_TUTORIAL;
+	public const int cTYPEPROJECTILE			= cGAME_ELEMENT_PROJECTILE;
+
+	public static class enElementType
+	{
+		public const int Mine					= cGAME_ELEMENT_MINE;
+		public const int PlayElem				= cGAME_ELEMENT_PARTICLE;
+	}
+
+	public static class enAssetType
+	{
+		public const int Tutorial				= cGAME_ELEMENT_TUTORIAL;
+	}
+
+	// Board zone and element size of a definition; stElementDef takes them in its damage and points places.
+	public static class enBoardZone
+	{
+		public const int Center					= 0;
+	}
+
+	public static class enElementSize
+	{
+		public const int Normal					= 0;
+	}
 	
 	// TAGS OBJECT'S TYPE
 	

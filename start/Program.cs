@@ -1,0 +1,129 @@
+// The start: sets the platform, builds the scene (Scene.cs) and runs frames from commands read one a
+// line from a file or standard input. Each frame that changes the loading text, game mode or menu
+// prints one line.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+public static class Program
+{
+    static string lastState = "";
+
+    public static int Main(string[] args)
+    {
+        TextReader input = Console.In;
+        for (int i = 0; i < args.Length; i++)
+        {
+            if (args[i] == "--platform" && i + 1 < args.Length)
+            {
+                string platform = args[++i];
+                Application.platform = platform == "webplayer" ? RuntimePlatform.WindowsWebPlayer
+                    : platform == "android" ? RuntimePlatform.Android : RuntimePlatform.WindowsPlayer;
+            }
+            else input = new StreamReader(args[i]);
+        }
+        Console.WriteLine("[start] platform " + Application.platform);
+        Scene.Build();
+
+        string line;
+        while ((line = input.ReadLine()) != null)
+        {
+            string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0 || w[0].StartsWith("#")) continue;
+            Console.WriteLine("> " + line.Trim());
+            if (!Run(w)) break;
+        }
+        return Engine.Errors.Count == 0 ? 0 : 1;
+    }
+
+    static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+    static bool Touching { get { return SystemInfo.deviceType != DeviceType.Desktop; } }
+
+    static bool Run(string[] w)
+    {
+        switch (w[0])
+        {
+            case "frames":
+                Frames(int.Parse(w[1]));
+                break;
+            case "click":
+                Vector3 p = new Vector3(F(w[1]), F(w[2]), 0f);
+                if (Touching) { Touch(p, TouchPhase.Began); Frames(1); Touch(p, TouchPhase.Ended); Frames(1); }
+                else { Input.SetMouse(p, true); Frames(1); Input.SetMouse(p, false); Frames(1); }
+                break;
+            case "swipe":
+                Vector3 a = new Vector3(F(w[1]), F(w[2]), 0f), b = new Vector3(F(w[3]), F(w[4]), 0f);
+                const int steps = 10;
+                for (int i = 0; i <= steps; i++)
+                {
+                    Vector3 at = Vector3.Lerp(a, b, i / (float)steps);
+                    if (Touching) Touch(at, i == 0 ? TouchPhase.Began : TouchPhase.Moved);
+                    else { Input.SetButton("Track", true); Input.SetMouse(at, null); }
+                    Frames(1);
+                }
+                if (Touching) Touch(b, TouchPhase.Ended);
+                Input.SetButton("Track", false);
+                Frames(1);
+                break;
+            case "key":
+                // Holds the ship's steering axis: left, right or none.
+                Input.SetAxis("Horizontal", w[1] == "left" ? -1f : w[1] == "right" ? 1f : 0f);
+                break;
+            case "post":
+                clNotificationCenter.PostNotification(null, w[1]);
+                Frames(1);
+                break;
+            case "dump":
+                Dump();
+                break;
+            case "quit":
+                Engine.Quit();
+                Console.WriteLine("[start] quit");
+                return false;
+            default:
+                Console.WriteLine("[start] unknown command " + w[0]);
+                break;
+        }
+        return true;
+    }
+
+    static void Touch(Vector3 p, TouchPhase phase)
+    {
+        Input.SetTouches(new Touch { position = new Vector2(p.x, p.y), phase = phase });
+    }
+
+    static void Frames(int n)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            Engine.Frame();
+            string state = State();
+            if (state != lastState) Console.WriteLine("[frame " + Engine.FrameCount + "] " + state);
+            lastState = state;
+        }
+    }
+
+    static string State()
+    {
+        GameObject loader = GameObject.Find("Loader");
+        GUIText loading = loader == null ? null : loader.GetComponent<clLoader>().pText;
+        clMenuManager menu = clMenuManager.GetInstance();
+        string sub = menu == null || menu.pSubMenu == null ? "none" : menu.pSubMenu.name;
+        return (loading != null && loading.enabled ? "loading " + loading.text + " " : "")
+            + "mode " + clGameData.pGame.pMode + ", menu " + sub;
+    }
+
+    static void Dump()
+    {
+        foreach (GameObject g in Engine.Objects.Where(o => o.activeInHierarchy))
+        {
+            string text = string.Join(" ", g.GetComponents<Component>().OfType<TextMesh>().Select(t => "\"" + t.text + "\"")
+                .Concat(g.GetComponents<Component>().OfType<GUIText>().Select(t => "\"" + t.text + "\"")));
+            Vector3 p = g.transform.position;
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} [{1}] ({2:0.##}, {3:0.##}, {4:0.##}) {5}",
+                g.name, string.Join(",", g.GetComponents<Component>().Select(c => c.GetType().Name)), p.x, p.y, p.z, text));
+        }
+    }
+}
