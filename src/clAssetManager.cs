@@ -60,15 +60,15 @@ public class clAssetManager : MonoBehaviour
 		public clGameDefs.stElementDef[]	pTypesDef;
 	}
 
-	/// <summary>
-	/// Holds every pooled copy of one asset ID; copies are told apart only by whether their
-	/// GameObject is active.
-	/// </summary>
 	public static class enAssetType
 	{
 		public const int Barrier			= clGameDefs.cTYPEGREMLINS;
 	}
 
+	/// <summary>
+	/// Holds every pooled copy of one asset ID; copies are told apart only by whether their
+	/// GameObject is active.
+	/// </summary>
 	public struct stFolder
 	{
 		public List<stAsset>				pAsset;

@@ -138,11 +138,7 @@ public void mReset() {
 /// With true, flips the stored sound switch (the options' button); with false, switches sound off.
 /// </summary>
 public void mSetSoundCapabilities(bool aToggle) {
-
-	bool _on = aToggle && !mGetSoundCapabilities();
-	PlayerPrefs.SetInt(cKEY_SOUND, _on ? 1 : 0);
-	PlayerPrefs.Save();
-	pSourceFX.mute = !_on;
+	pSourceFX.mute = !mSetCapability(cKEY_SOUND, aToggle);
 }
 
 public bool mGetSoundCapabilities() {
@@ -153,15 +149,22 @@ public bool mGetSoundCapabilities() {
 /// With true, flips the stored music switch (the options' button); with false, switches music off.
 /// </summary>
 public void mSetMusicCapabilities(bool aToggle) {
-
-	bool _on = aToggle && !mGetMusicCapabilities();
-	PlayerPrefs.SetInt(cKEY_MUSIC, _on ? 1 : 0);
-	PlayerPrefs.Save();
-	pSourceMusic.mute = !_on;
+	pSourceMusic.mute = !mSetCapability(cKEY_MUSIC, aToggle);
 }
 
 public bool mGetMusicCapabilities() {
 	return PlayerPrefs.GetInt(cKEY_MUSIC, 1) == 1;
+}
+
+/// <summary>
+/// Stores and returns the switch's new value: flipped with true, off with false.
+/// </summary>
+bool mSetCapability(string aKey, bool aToggle) {
+
+	bool _on = aToggle && PlayerPrefs.GetInt(aKey, 1) != 1;
+	PlayerPrefs.SetInt(aKey, _on ? 1 : 0);
+	PlayerPrefs.Save();
+	return _on;
 }
 
 //--------------------------------------------------------------------------------------------------------------
