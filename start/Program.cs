@@ -78,6 +78,9 @@ public static class Program
             case "dump":
                 Dump();
                 break;
+            case "status":
+                Status();
+                break;
             case "quit":
                 Engine.Quit();
                 Console.WriteLine("[start] quit");
@@ -115,15 +118,31 @@ public static class Program
             + "mode " + clGameData.pGame.pMode + ", menu " + sub;
     }
 
+    // Score, energy, weapon and level, and the active objects in each playfield folder.
+    static void Status()
+    {
+        clGameData.stProperties p = clGameData.pProperties;
+        Console.Write("[status] score " + p.pScore + ", energy " + p.pEnergy + ", weapon " + p.pWeapon + ", level " + p.pLevel
+            + ", paused " + clGameData.pPaused + ", best " + (clGameRefs.pProfileManager == null ? 0 : clGameRefs.pProfileManager.mGetScore()));
+        GameObject playfield = GameObject.Find("Playfield");
+        if (playfield != null)
+            foreach (Transform folder in playfield.transform)
+            {
+                var active = folder.Cast<Transform>().Where(c => c.gameObject.activeSelf).Select(c => c.name).ToList();
+                if (active.Count > 0) Console.Write(", " + folder.name.Substring(1) + " " + string.Join(" ", active));
+            }
+        Console.WriteLine();
+    }
+
     static void Dump()
     {
-        foreach (GameObject g in Engine.Objects.Where(o => o.activeInHierarchy))
+        foreach (GameObject g in Engine.Objects)
         {
             string text = string.Join(" ", g.GetComponents<Component>().OfType<TextMesh>().Select(t => "\"" + t.text + "\"")
                 .Concat(g.GetComponents<Component>().OfType<GUIText>().Select(t => "\"" + t.text + "\"")));
             Vector3 p = g.transform.position;
-            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} [{1}] ({2:0.##}, {3:0.##}, {4:0.##}) {5}",
-                g.name, string.Join(",", g.GetComponents<Component>().Select(c => c.GetType().Name)), p.x, p.y, p.z, text));
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0}{1} [{2}] ({3:0.##}, {4:0.##}, {5:0.##}) {6}",
+                g.activeInHierarchy ? "" : "(off) ", g.name, string.Join(",", g.GetComponents<Component>().Select(c => c.GetType().Name)), p.x, p.y, p.z, text));
         }
     }
 }

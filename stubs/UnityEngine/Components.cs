@@ -181,8 +181,20 @@ namespace UnityEngine
     {
         public Vector3 center = Vector3.zero;
         public Vector3 size = Vector3.one;
+        /// <summary>
+        /// A blank hit shape (Engine.HitShape): the box lies on the wormhole's ring, 5.3 units from the axis, toward the
+        /// object's offset when it is placed off the axis, else below its pivot as the element is turned about the axis.
+        /// </summary>
+        internal bool onRing;
         internal override Bounds WorldBounds()
         {
+            if (onRing)
+            {
+                Vector3 p = transform.position;
+                Vector3 toward = Math.Abs(p.x) + Math.Abs(p.y) > 0.001f ? new Vector3(p.x, p.y, 0f) : transform.rotation * Vector3.down;
+                toward.z = 0f;
+                return new Bounds(toward.normalized * 5.3f + new Vector3(0f, 0f, p.z), size);
+            }
             Vector3 c = transform.TransformPoint(center);
             Vector3 e = Vector3.zero;
             for (int i = 0; i < 8; i++)

@@ -286,8 +286,8 @@ namespace UnityEngine
 
         // ---- Resources.Load: the one rule that stands in for asset files ----
         // A prefab path gives a blank prefab named after its last segment that carries the game's component
-        // "cl" + that name when src/ has one, and a MeshRenderer as its blank art; inspector fields that a prefab would fill (Transform, Component,
-        // GameObject and arrays of them, other engine objects) get blank children or blank placeholders.
+        // "cl" + that name when src/ has one (else "cl" + the name before its last "_", as Mine_A gives clMine), and a MeshRenderer as its blank art; inspector fields that a prefab would fill (Transform, Component,
+        // GameObject and arrays of five of them, other engine objects) get blank children or blank placeholders.
         // Any other asset type (Texture2D, Material, AudioClip, ...) gives a blank placeholder of that type.
         internal static Object Load(string path, Type type)
         {
@@ -300,8 +300,8 @@ namespace UnityEngine
             {
                 var g = new GameObject(last, false);
                 g.AddComponent<MeshRenderer>();
-                var script = GameType("cl" + last);
-                if (script != null) { var c = g.AddComponent(script); Fill(c, g.transform); }
+                var script = GameType("cl" + last) ?? (last.Contains("_") ? GameType("cl" + last.Substring(0, last.LastIndexOf('_'))) : null);
+                if (script != null) { var c = g.AddComponent(script); Fill(c, g.transform); HitShape((MonoBehaviour)c, path); }
                 o = g;
             }
             else if (typeof(Component).IsAssignableFrom(type)) o = ((GameObject)Load(path, typeof(GameObject))).GetComponent(type);
@@ -309,6 +309,37 @@ namespace UnityEngine
             loaded[key] = o;
             return o;
         }
+        // A game element's prefab (Players/, Barriers/, ...) gets a blank hit shape, as its art would carry: a trigger
+        // box tagged with the element's name (see BoxCollider.onRing), on the script's BoxCollider field when it has
+        // one, else on a child holding the element's "Hit" relay (clPlayerHit, clBarrierHit, ...) when src/ has one,
+        // else on the prefab.
+        static readonly string[] elementFolders = { "Players", "Barriers", "Enemies", "Bosses", "Mines", "Zones", "Projectiles" };
+        static readonly string[] elementTags = { "Player", "Barrier", "Enemy", "Boss", "Mine", "Zone", "Projectile" };
+        static void HitShape(MonoBehaviour script, string path)
+        {
+            int kind = Array.IndexOf(elementFolders, path.Split('/')[0]);
+            if (kind < 0) return;
+            var shapes = script.GetComponentsInChildren<BoxCollider>(true).ToList();
+            Type relay = null;
+            for (var t = script.GetType(); relay == null && t != typeof(MonoBehaviour); t = t.BaseType) relay = GameType(t.Name + "Hit");
+            var relays = script.GetComponentsInChildren<Component>(true).Where(c => relay != null && relay.IsInstanceOfType(c)).ToArray();
+            if (shapes.Count == 0 && relay != null && relays.Length == 0)
+            {
+                var hit = new GameObject("Hit", false);
+                hit.transform.SetParent(script.transform, false);
+                relays = new[] { hit.AddComponent(relay) };
+            }
+            foreach (var r in relays)
+            {
+                var parent = relay.GetField("pParent");
+                if (parent != null && parent.FieldType.IsInstanceOfType(script)) parent.SetValue(r, script);
+                if (shapes.Count == 0 || r.GetComponent<BoxCollider>() == null) shapes.Add(r.GetComponent<BoxCollider>() ?? r.gameObject.AddComponent<BoxCollider>());
+            }
+            if (shapes.Count == 0) shapes.Add(script.gameObject.AddComponent<BoxCollider>());
+            foreach (var box in shapes) { box.onRing = true; box.size = new Vector3(2f, 2f, 4f); }
+            foreach (var t in script.GetComponentsInChildren<Transform>(true)) t.gameObject.tag = elementTags[kind];
+        }
+
         // An untyped load from an asset folder is that folder's asset type; any other path is a prefab.
         static Type AssetFolderType(string path)
         {
@@ -367,8 +398,9 @@ namespace UnityEngine
             {
                 var e = type.GetElementType();
                 if (!(e == typeof(GameObject) || typeof(Object).IsAssignableFrom(e) || IsSerializableClass(e))) return null;
-                var arr = Array.CreateInstance(e, 1);
-                arr.SetValue(Blank(e, name + "0", owner), 0);
+                // Five elements: the most that a caller indexes by a fixed number (the HUD's five weapon lights).
+                var arr = Array.CreateInstance(e, 5);
+                for (int i = 0; i < arr.Length; i++) arr.SetValue(Blank(e, name + i, owner), i);
                 return arr;
             }
             if (IsSerializableClass(type))
