@@ -118,12 +118,13 @@ public static class Program
             + "mode " + clGameData.pGame.pMode + ", menu " + sub;
     }
 
-    // Score, energy, weapon and level, and the active objects in each playfield folder.
+    // Score, energy, weapon, level, the ship's angle about the axis, and the active objects in each playfield folder.
     static void Status()
     {
         clGameData.stProperties p = clGameData.pProperties;
         Console.Write("[status] score " + p.pScore + ", energy " + p.pEnergy + ", weapon " + p.pWeapon + ", level " + p.pLevel
             + ", paused " + clGameData.pPaused + ", best " + (clGameRefs.pProfileManager == null ? 0 : clGameRefs.pProfileManager.mGetScore()));
+        if (clGameRefs.pPlayer != null) Console.Write(", angle " + Mathf.RoundToInt(clGameRefs.pPlayer.pObject.transform.eulerAngles.z));
         GameObject playfield = GameObject.Find("Playfield");
         if (playfield != null)
             foreach (Transform folder in playfield.transform)

@@ -39,7 +39,7 @@ public static class Scene
 
     /// <summary>
     /// The popup: title and text, and three buttons 1.5 world units wide along y -1.5, at x -2, 0
-    /// and 2 (screen x 307, 512 and 717, y 537 with the menu camera above).
+    /// and 2 (screen x 358, 512 and 666, y 269 on the 1024 x 768 screen, through the menu camera).
     /// </summary>
     static clPopupManager BuildPopup(Transform parent)
     {

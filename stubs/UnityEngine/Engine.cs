@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Object> pendingDestroy = new List<Object>();
-        static readonly HashSet<string> touching = new HashSet<string>();
+        static readonly Dictionary<string, Collider[]> touching = new Dictionary<string, Collider[]>();
         static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
         static readonly Dictionary<object, int> ids = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
         const BindingFlags Inst = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -119,25 +119,32 @@ namespace UnityEngine
             PlayerPrefs.Save();
         }
 
-        // Trigger colliders as boxes in world space; OnTriggerEnter to both sides when they start to overlap.
+        // Trigger colliders as boxes in world space; OnTriggerEnter to both sides when they start to overlap, and
+        // OnTriggerExit when they stop (or one is switched off).
         static void Triggers()
         {
             var cols = objects.Where(g => !g.destroyed && g.activeInHierarchy)
                 .SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed).ToList();
-            var now = new HashSet<string>();
+            var now = new Dictionary<string, Collider[]>();
             for (int i = 0; i < cols.Count; i++)
                 for (int j = i + 1; j < cols.Count; j++)
                 {
                     var a = cols[i]; var b = cols[j];
                     if (a.go == b.go || !a.WorldBounds().Intersects(b.WorldBounds())) continue;
                     string key = Id(a) + ":" + Id(b);
-                    now.Add(key);
-                    if (touching.Contains(key)) continue;
+                    now[key] = new[] { a, b };
+                    if (touching.ContainsKey(key)) continue;
                     Send(a.go, "OnTriggerEnter", b);
                     if (!b.destroyed && b.go.activeInHierarchy) Send(b.go, "OnTriggerEnter", a);
                 }
+            foreach (var pair in touching.Where(p => !now.ContainsKey(p.Key)).ToList())
+                for (int i = 0; i < 2; i++)
+                {
+                    var self = pair.Value[i];
+                    if (!self.destroyed && self.go.activeInHierarchy) Send(self.go, "OnTriggerExit", pair.Value[1 - i]);
+                }
             touching.Clear();
-            touching.UnionWith(now);
+            foreach (var pair in now) touching[pair.Key] = pair.Value;
         }
         static int Id(object o) { int v; if (!ids.TryGetValue(o, out v)) ids[o] = v = ids.Count; return v; }
 
