@@ -5,6 +5,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public static class Program
@@ -66,6 +67,16 @@ public static class Program
                 if (Touching) Touch(b, TouchPhase.Ended);
                 Input.SetButton("Track", false);
                 Frames(1);
+                break;
+            case "press":
+                // Presses and releases the first clButton on or under the named object through the button's own
+                // state handler, as a click on it would: blank prefabs have no layout to aim a click at.
+                GameObject named = Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == w[1]);
+                clButton button = named == null ? null : named.GetComponentsInChildren<clButton>().FirstOrDefault();
+                if (button == null) { Console.WriteLine("[start] no button on " + w[1]); break; }
+                MethodInfo set = typeof(clButton).GetMethod("mSetInputControl", BindingFlags.NonPublic | BindingFlags.Instance);
+                set.Invoke(button, new object[] { clButton.enControlState.Down }); Frames(1);
+                set.Invoke(button, new object[] { clButton.enControlState.Up }); Frames(1);
                 break;
             case "key":
                 // Holds the ship's steering axis: left, right or none.
