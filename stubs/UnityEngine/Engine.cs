@@ -28,7 +28,7 @@ namespace UnityEngine
         {
             foreach (var o in objects) o.destroyed = true;
             objects.Clear(); pendingDestroy.Clear(); touching.Clear(); loaded.Clear(); Errors.Clear();
-            FrameCount = 0; Time.Reset(); Input.EndFrame(); Camera.ResetMain();
+            FrameCount = 0; Time.Reset(); Input.EndFrame(); Camera.ResetMain(); Social.Reset();
         }
 
         internal static void Register(GameObject g, bool inScene) { if (inScene) objects.Add(g); }
