@@ -29,14 +29,17 @@ public static class Program
         Scene.Build();
 
         string line;
-        while ((line = input.ReadLine()) != null)
-        {
-            string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0 || w[0].StartsWith("#")) continue;
-            Console.WriteLine("> " + line.Trim());
-            if (!Run(w)) break;
-        }
+        while ((line = input.ReadLine()) != null && Command(line)) { }
         return Engine.Errors.Count == 0 ? 0 : 1;
+    }
+
+    /// <summary>Runs one command line; false after quit.</summary>
+    public static bool Command(string line)
+    {
+        string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+        if (w.Length == 0 || w[0].StartsWith("#")) return true;
+        Console.WriteLine("> " + line.Trim());
+        return Run(w);
     }
 
     static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
@@ -53,20 +56,6 @@ public static class Program
                 Vector3 p = new Vector3(F(w[1]), F(w[2]), 0f);
                 if (Touching) { Touch(p, TouchPhase.Began); Frames(1); Touch(p, TouchPhase.Ended); Frames(1); }
                 else { Input.SetMouse(p, true); Frames(1); Input.SetMouse(p, false); Frames(1); }
-                break;
-            case "swipe":
-                Vector3 a = new Vector3(F(w[1]), F(w[2]), 0f), b = new Vector3(F(w[3]), F(w[4]), 0f);
-                const int steps = 10;
-                for (int i = 0; i <= steps; i++)
-                {
-                    Vector3 at = Vector3.Lerp(a, b, i / (float)steps);
-                    if (Touching) Touch(at, i == 0 ? TouchPhase.Began : TouchPhase.Moved);
-                    else { Input.SetButton("Track", true); Input.SetMouse(at, null); }
-                    Frames(1);
-                }
-                if (Touching) Touch(b, TouchPhase.Ended);
-                Input.SetButton("Track", false);
-                Frames(1);
                 break;
             case "press":
                 // Presses and releases the first clButton on or under the named object through the button's own

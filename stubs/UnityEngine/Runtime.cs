@@ -42,7 +42,6 @@ namespace UnityEngine
     {
         static readonly HashSet<int> held = new HashSet<int>(), down = new HashSet<int>(), up = new HashSet<int>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-        static readonly HashSet<string> buttons = new HashSet<string>();
         static readonly List<Touch> touchList = new List<Touch>();
 
         public static Vector3 mousePosition;
@@ -50,7 +49,7 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int b) { return up.Contains(b); }
         public static bool GetMouseButton(int b) { return held.Contains(b); }
         public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
-        public static bool GetButton(string name) { return buttons.Contains(name); }
+        public static bool GetButton(string name) { return false; }
         public static int touchCount { get { return touchList.Count; } }
         public static Touch GetTouch(int i) { return touchList[i]; }
 
@@ -62,7 +61,6 @@ namespace UnityEngine
             if (pressed == false) { up.Add(0); held.Remove(0); }
         }
         public static void SetAxis(string name, float value) { axes[name] = value; }
-        public static void SetButton(string name, bool held) { if (held) buttons.Add(name); else buttons.Remove(name); }
         public static void SetTouches(params Touch[] touches) { touchList.Clear(); touchList.AddRange(touches); }
         internal static void EndFrame() { down.Clear(); up.Clear(); touchList.Clear(); }
     }

@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Starts the game as the start does, from the state a new process would find: the engine, the game's shared
+// references and data, and (unless kept, as across a restart) the saved values are cleared. What the game prints
+// (sounds, links, leaderboard, web calls) is captured.
+static class Game
+{
+    public static StringWriter Output;
+
+    public static void Start(RuntimePlatform platform = RuntimePlatform.WindowsPlayer, bool keepSave = false)
+    {
+        Engine.Reset();
+        if (keepSave) PlayerPrefs.Reload(); else PlayerPrefs.DeleteAll();
+        foreach (FieldInfo f in typeof(clGameRefs).GetFields()) f.SetValue(null, null);
+        clGameData.mReset();
+        Application.platform = platform;
+        Output = new StringWriter();
+        Console.SetOut(Output);
+        Scene.Build();
+        Run("frames 200");
+    }
+
+    public static void Run(params string[] commands)
+    {
+        foreach (string c in commands) Program.Command(c);
+    }
+
+    /// <summary>Runs frames until done holds, at most the given number.</summary>
+    public static bool Until(Func<bool> done, int frames)
+    {
+        for (int i = 0; i < frames && !done(); i += 10) Run("frames 10");
+        return done();
+    }
+
+    public static GameObject Find(string name)
+    {
+        return Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
+    }
+
+    public static bool Playing { get { return clGameRefs.pPlayer != null && clGameData.pGame.pRunning; } }
+    public static bool Over { get { return clGameData.pGame.pMode == clGameData.enGameMode.End; } }
+}
