@@ -318,8 +318,8 @@ namespace UnityEngine
         }
         // A game element's prefab (Players/, Barriers/, ...) gets a blank hit shape, as its art would carry: a trigger
         // box tagged with the element's name (see BoxCollider.onRing), on the script's BoxCollider field when it has
-        // one, else on a child holding the element's "Hit" relay (clPlayerHit, clBarrierHit, ...) when src/ has one,
-        // else on the prefab.
+        // one, else on each child holding the element's "Hit" relay (clPlayerHit, clBarrierHit, ...; a relay's pID is its
+        // place among them, as a boss's legs are numbered) or a new one when src/ has the relay, else on the prefab.
         static readonly string[] elementFolders = { "Players", "Barriers", "Enemies", "Bosses", "Mines", "Zones", "Projectiles" };
         static readonly string[] elementTags = { "Player", "Barrier", "Enemy", "Boss", "Mine", "Zone", "Projectile" };
         static void HitShape(MonoBehaviour script, string path)
@@ -336,9 +336,15 @@ namespace UnityEngine
                 hit.transform.SetParent(script.transform, false);
                 relays = new[] { hit.AddComponent(relay) };
             }
-            foreach (var r in relays)
+            // As many relays take part as the script counts in its own tallies (a boss's legs match its pHit).
+            int parts = script.GetType().GetFields(Inst).Where(f => f.FieldType.IsArray && f.FieldType.GetElementType().IsPrimitive && !f.IsInitOnly && f.GetValue(script) != null)
+                .Select(f => ((Array)f.GetValue(script)).Length).DefaultIfEmpty(relays.Length).Max();
+            for (int i = 0; i < relays.Length && i < parts; i++)
             {
+                var r = relays[i];
                 var parent = relay.GetField("pParent");
+                var id = relay.GetField("pID");
+                if (id != null && id.FieldType == typeof(int)) id.SetValue(r, i);
                 if (parent != null && parent.FieldType.IsInstanceOfType(script)) parent.SetValue(r, script);
                 if (shapes.Count == 0 || r.GetComponent<BoxCollider>() == null) shapes.Add(r.GetComponent<BoxCollider>() ?? r.gameObject.AddComponent<BoxCollider>());
             }
