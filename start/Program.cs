@@ -11,6 +11,7 @@ using UnityEngine;
 public static class Program
 {
     static string lastState = "";
+    static Vector3? held;
 
     public static int Main(string[] args)
     {
@@ -68,8 +69,9 @@ public static class Program
                 set.Invoke(button, new object[] { clButton.enControlState.Up }); Frames(1);
                 break;
             case "key":
-                // Holds the ship's steering axis: left, right or none.
+                // Holds the ship's steering: the axis on desktop, a touch on the screen's left or right half on handheld.
                 Input.SetAxis("Horizontal", w[1] == "left" ? -1f : w[1] == "right" ? 1f : 0f);
+                held = w[1] == "none" ? (Vector3?)null : new Vector3(Screen.width * (w[1] == "left" ? 0.25f : 0.75f), Screen.height * 0.25f, 0f);
                 break;
             case "post":
                 clNotificationCenter.PostNotification(null, w[1]);
@@ -101,6 +103,7 @@ public static class Program
     {
         for (int i = 0; i < n; i++)
         {
+            if (held.HasValue && Touching) Touch(held.Value, TouchPhase.Stationary);
             Engine.Frame();
             string state = State();
             if (state != lastState) Console.WriteLine("[frame " + Engine.FrameCount + "] " + state);
