@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -9,10 +8,7 @@ public class BossTests
     [Fact]
     public void BossWaveReleasesABossThatTheShotsBringDown()
     {
-        PlayerPrefs.DeleteAll();
-        PlayerPrefs.SetInt("TUTORIAL", 0);
-        PlayerPrefs.Save();
-        Game.Start(keepSave: true);
+        Game.StartAfterTutorial();
         Game.Run("post NTF_PLAY_GAME");
         Assert.True(Game.Until(() => Game.Playing, 1000));
         clGameRefs.pBossManager.pScript.mAddToQueue(clBossDefs.cBOSS_WAVE_A);

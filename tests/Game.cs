@@ -27,6 +27,15 @@ static class Game
         Run("frames 200");
     }
 
+    /// <summary>Starts with a saved profile whose tutorial was finished in an earlier run.</summary>
+    public static void StartAfterTutorial()
+    {
+        PlayerPrefs.DeleteAll();
+        PlayerPrefs.SetInt("TUTORIAL", 0);
+        PlayerPrefs.Save();
+        Start(keepSave: true);
+    }
+
     public static void Run(params string[] commands)
     {
         foreach (string c in commands) Program.Command(c);

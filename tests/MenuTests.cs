@@ -37,10 +37,7 @@ public class MenuTests
     [Fact]
     public void ResetTutorialShowsAPopupThatOkCloses()
     {
-        PlayerPrefs.DeleteAll();
-        PlayerPrefs.SetInt("TUTORIAL", 0);
-        PlayerPrefs.Save();
-        Game.Start(keepSave: true);
+        Game.StartAfterTutorial();
         Game.Run("click 666 269", "post NTF_GO_OPTIONS", "frames 60", "post NTF_RESET_TUTORIAL_BTN");
         Assert.True(clGameRefs.pProfileManager.mGetTutorial());
         Assert.Equal("Tutorial", Game.Find("Title").GetComponent<TextMesh>().text);

@@ -4,13 +4,9 @@ using Xunit;
 
 public class PlayTests
 {
-    // A profile whose tutorial was finished in an earlier run.
-    static void StartWithoutTutorial(RuntimePlatform platform = RuntimePlatform.WindowsPlayer)
+    static void StartWithoutTutorial()
     {
-        PlayerPrefs.DeleteAll();
-        PlayerPrefs.SetInt("TUTORIAL", 0);
-        PlayerPrefs.Save();
-        Game.Start(platform, keepSave: true);
+        Game.StartAfterTutorial();
         Game.Run("post NTF_PLAY_GAME");
     }
 
