@@ -319,7 +319,8 @@ namespace UnityEngine
         // A game element's prefab (Players/, Barriers/, ...) gets a blank hit shape, as its art would carry: a trigger
         // box tagged with the element's name (see BoxCollider.onRing), on the script's BoxCollider field when it has
         // one, else on each child holding the element's "Hit" relay (clPlayerHit, clBarrierHit, ...; a relay's pID is its
-        // place among them, as a boss's legs are numbered) or a new one when src/ has the relay, else on the prefab.
+        // place among them, as a boss's legs are numbered) or a new one (under the script's pColliders when it has them) when
+        // src/ has the relay, else on the prefab.
         static readonly string[] elementFolders = { "Players", "Barriers", "Enemies", "Bosses", "Mines", "Zones", "Projectiles" };
         static readonly string[] elementTags = { "Player", "Barrier", "Enemy", "Boss", "Mine", "Zone", "Projectile" };
         static void HitShape(MonoBehaviour script, string path)
@@ -333,7 +334,8 @@ namespace UnityEngine
             if (shapes.Count == 0 && relay != null && relays.Length == 0)
             {
                 var hit = new GameObject("Hit", false);
-                hit.transform.SetParent(script.transform, false);
+                var colliders = script.GetType().GetField("pColliders");
+                hit.transform.SetParent(colliders != null && colliders.GetValue(script) is Transform ? (Transform)colliders.GetValue(script) : script.transform, false);
                 relays = new[] { hit.AddComponent(relay) };
             }
             // As many relays take part as the script counts in its own tallies (a boss's legs match its pHit).
