@@ -13,6 +13,7 @@ namespace UnityEngine
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly Dictionary<string, Collider[]> touching = new Dictionary<string, Collider[]>();
+        static HashSet<Collider> lastColliders = new HashSet<Collider>();
         static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
         static readonly Dictionary<object, int> ids = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
         const BindingFlags Inst = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -27,7 +28,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var o in objects) o.destroyed = true;
-            objects.Clear(); pendingDestroy.Clear(); touching.Clear(); loaded.Clear(); Errors.Clear();
+            objects.Clear(); pendingDestroy.Clear(); touching.Clear(); lastColliders.Clear(); loaded.Clear(); Errors.Clear();
             FrameCount = 0; Time.Reset(); Input.EndFrame(); Camera.ResetMain(); Social.Reset();
         }
 
@@ -120,11 +121,15 @@ namespace UnityEngine
         }
 
         // Trigger colliders as boxes in world space; OnTriggerEnter to both sides when they start to overlap, and
-        // OnTriggerExit when they stop (or one is switched off).
+        // OnTriggerExit when they stop (or one is switched off). A collider that appears already overlapping another
+        // (a shot released inside the enemy that fires it) touches it from the start with no OnTriggerEnter, as the
+        // layers that keep an element's own shots off it would.
         static void Triggers()
         {
             var cols = objects.Where(g => !g.destroyed && g.activeInHierarchy)
                 .SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed).ToList();
+            var before = lastColliders;
+            lastColliders = new HashSet<Collider>(cols);
             var now = new Dictionary<string, Collider[]>();
             for (int i = 0; i < cols.Count; i++)
                 for (int j = i + 1; j < cols.Count; j++)
@@ -133,7 +138,7 @@ namespace UnityEngine
                     if (a.go == b.go || !a.WorldBounds().Intersects(b.WorldBounds())) continue;
                     string key = Id(a) + ":" + Id(b);
                     now[key] = new[] { a, b };
-                    if (touching.ContainsKey(key)) continue;
+                    if (touching.ContainsKey(key) || !before.Contains(a) || !before.Contains(b)) continue;
                     Send(a.go, "OnTriggerEnter", b);
                     if (!b.destroyed && b.go.activeInHierarchy) Send(b.go, "OnTriggerEnter", a);
                 }
