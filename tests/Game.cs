@@ -44,7 +44,7 @@ static class Game
     /// <summary>Runs frames until done holds, at most the given number.</summary>
     public static bool Until(Func<bool> done, int frames)
     {
-        for (int i = 0; i < frames && !done(); i += 10) Run("frames 10");
+        for (int i = 0; i < frames && !done(); i++) Run("frames 1");
         return done();
     }
 
