@@ -130,12 +130,13 @@ namespace UnityEngine
                 .SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled && !c.destroyed).ToList();
             var before = lastColliders;
             lastColliders = new HashSet<Collider>(cols);
+            var bounds = cols.Select(c => c.WorldBounds()).ToList();
             var now = new Dictionary<string, Collider[]>();
             for (int i = 0; i < cols.Count; i++)
                 for (int j = i + 1; j < cols.Count; j++)
                 {
                     var a = cols[i]; var b = cols[j];
-                    if (a.go == b.go || !a.WorldBounds().Intersects(b.WorldBounds())) continue;
+                    if (a.go == b.go || !bounds[i].Intersects(bounds[j])) continue;
                     string key = Id(a) + ":" + Id(b);
                     now[key] = new[] { a, b };
                     if (touching.ContainsKey(key) || !before.Contains(a) || !before.Contains(b)) continue;
