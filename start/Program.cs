@@ -61,12 +61,28 @@ public static class Program
             case "press":
                 // Presses and releases the first clButton on or under the named object through the button's own
                 // state handler, as a click on it would: blank prefabs have no layout to aim a click at.
-                GameObject named = Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == w[1]);
+                GameObject named = Active(w[1]);
                 clButton button = named == null ? null : named.GetComponentsInChildren<clButton>().FirstOrDefault();
                 if (button == null) { Console.WriteLine("[start] no button on " + w[1]); break; }
                 MethodInfo set = typeof(clButton).GetMethod("mSetInputControl", BindingFlags.NonPublic | BindingFlags.Instance);
                 set.Invoke(button, new object[] { clButton.enControlState.Down }); Frames(1);
                 set.Invoke(button, new object[] { clButton.enControlState.Up }); Frames(1);
+                break;
+            case "send":
+                // Calls the method by name on the named object's scripts, as the engine's SendMessage does for the
+                // animation and button events that scene content wires up; VALUE goes as the one argument, converted
+                // to the type that the method takes.
+                GameObject receiver = Active(w[1]);
+                if (receiver == null) { Console.WriteLine("[start] no active object " + w[1]); break; }
+                object value = null;
+                if (w.Length > 3)
+                {
+                    MethodInfo method = receiver.GetComponents<MonoBehaviour>().SelectMany(s => s.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
+                        .FirstOrDefault(m => m.Name == w[2] && m.GetParameters().Length == 1);
+                    value = method == null ? w[3] : Convert.ChangeType(w[3], method.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture);
+                }
+                receiver.SendMessage(w[2], value);
+                Frames(1);
                 break;
             case "key":
                 // Holds the ship's steering: the axis on desktop, a touch on the screen's left or right half on handheld.
@@ -92,6 +108,11 @@ public static class Program
                 break;
         }
         return true;
+    }
+
+    static GameObject Active(string name)
+    {
+        return Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
     }
 
     static void Touch(Vector3 p, TouchPhase phase)

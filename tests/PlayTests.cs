@@ -81,6 +81,20 @@ public class PlayTests
         Assert.Null(clGameRefs.pPlayer);
     }
 
+    // The engine calls mEventBtRetry by name from an event that scene content wires up; the start's send does that.
+    [Fact]
+    public void RetryStartsANewGameWithoutTheMenu()
+    {
+        StartWithoutTutorial();
+        Assert.True(Game.Until(() => clGameData.pProperties.pScore > 0, 3000));
+        Game.Output.GetStringBuilder().Clear();
+        Game.Run("send GameManager mEventBtRetry");
+        Assert.True(Game.Until(() => clGameData.pProperties.pScore == 0, 120));
+        Assert.True(Game.Until(() => Game.Playing && clGameData.pProperties.pScore > 0, 3000));
+        Assert.Null(clMenuManager.GetInstance().pSubMenu);
+        Assert.Contains("[Audio] loop Game", Game.Output.ToString());
+    }
+
     [Fact]
     public void GameOverKeepsTheBestScoreForTheNextRunAndTheLeaderboard()
     {

@@ -76,6 +76,7 @@ namespace UnityEngine
             foreach (Transform c in transform) c.gameObject.SetActiveRecursively(value);
         }
         public bool CompareTag(string t) { return tag == t; }
+        public void SendMessage(string method, object value) { Engine.Send(this, method, value); }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type)
