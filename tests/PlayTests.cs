@@ -57,10 +57,12 @@ public class PlayTests
     }
 
     [Fact]
-    public void ProjectilesDestroyEnemies()
+    public void ProjectilesDestroyEnemiesWhoseExplosionsThenEnd()
     {
         StartWithoutTutorial();
         Assert.True(Game.Until(() => Active("EnemyExplosion"), 20000));
+        GameObject explosion = Engine.Objects.First(o => o.activeInHierarchy && o.name.StartsWith("EnemyExplosion"));
+        Assert.True(Game.Until(() => explosion == null, 300));
     }
 
     [Fact]

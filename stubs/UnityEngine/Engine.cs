@@ -288,7 +288,8 @@ namespace UnityEngine
                 return copy;
             }
             var type = v.GetType();
-            if (type.IsClass && type != typeof(string) && type.IsSerializable && !(v is Delegate))
+            // A serializable class or struct is copied field by field (a struct's references into the tree remapped too).
+            if ((type.IsClass || type.IsValueType && !type.IsPrimitive && !type.IsEnum) && type != typeof(string) && type.IsSerializable && !(v is Delegate))
             {
                 var copy = Activator.CreateInstance(type);
                 CopyFields(v, copy, map);
@@ -315,6 +316,7 @@ namespace UnityEngine
                 g.AddComponent<MeshRenderer>();
                 var script = GameType("cl" + last) ?? (last.Contains("_") ? GameType("cl" + last.Substring(0, last.LastIndexOf('_'))) : null);
                 if (script != null) { var c = g.AddComponent(script); Fill(c, g.transform); HitShape((MonoBehaviour)c, path); }
+                if (path.StartsWith("Particles/")) ParticleArt(g);
                 o = g;
             }
             else if (typeof(Component).IsAssignableFrom(type)) o = ((GameObject)Load(path, typeof(GameObject))).GetComponent(type);
@@ -359,6 +361,22 @@ namespace UnityEngine
             if (shapes.Count == 0) shapes.Add(script.gameObject.AddComponent<BoxCollider>());
             foreach (var box in shapes) { box.onRing = true; box.size = new Vector3(2f, 2f, 4f); }
             foreach (var t in script.GetComponentsInChildren<Transform>(true)) t.gameObject.tag = elementTags[kind];
+        }
+
+        // A Particles/ prefab carries what its art would: a ParticleSystem, and clAutoDestructParticleSystem with one
+        // clParticleData entry over that system, autoDestruct on, which ends the effect once the system is done.
+        static void ParticleArt(GameObject g)
+        {
+            var system = g.AddComponent<ParticleSystem>();
+            var script = GameType("clAutoDestructParticleSystem");
+            if (script == null) return;
+            var particles = script.GetField("particles");
+            var entry = Activator.CreateInstance(particles.FieldType.GetElementType());
+            entry.GetType().GetField("particleSystem").SetValue(entry, system);
+            entry.GetType().GetField("autoDestruct").SetValue(entry, true);
+            var entries = Array.CreateInstance(entry.GetType(), 1);
+            entries.SetValue(entry, 0);
+            particles.SetValue(g.AddComponent(script), entries);
         }
 
         // An untyped load from an asset folder is that folder's asset type; any other path is a prefab.
