@@ -12,6 +12,7 @@ public static class Program
 {
     static string lastState = "";
     static Vector3? held;
+    static clSwipeControl carousel;
 
     public static int Main(string[] args)
     {
@@ -55,8 +56,20 @@ public static class Program
                 break;
             case "click":
                 Vector3 p = new Vector3(F(w[1]), F(w[2]), 0f);
-                if (Touching) { Touch(p, TouchPhase.Began); Frames(1); Touch(p, TouchPhase.Ended); Frames(1); }
-                else { Input.SetMouse(p, true); Frames(1); Input.SetMouse(p, false); Frames(1); }
+                Pointer(p, TouchPhase.Began, true);
+                Pointer(p, TouchPhase.Ended, false);
+                break;
+            case "drag":
+                // Presses at the first point, moves to the second over the given frames, then releases.
+                Vector3 from = new Vector3(F(w[1]), F(w[2]), 0f), to = new Vector3(F(w[3]), F(w[4]), 0f);
+                int steps = int.Parse(w[5]);
+                Pointer(from, TouchPhase.Began, true);
+                for (int i = 1; i <= steps; i++) Pointer(Vector3.Lerp(from, to, (float)i / steps), TouchPhase.Moved, null);
+                Pointer(to, TouchPhase.Ended, false);
+                break;
+            case "carousel":
+                carousel = Scene.Carousel(int.Parse(w[1]));
+                Frames(1);
                 break;
             case "press":
                 // Presses and releases the first clButton on or under the named object through the button's own
@@ -115,6 +128,13 @@ public static class Program
         return Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
     }
 
+    // One frame of the pointer at p: a touch in that phase on handheld, else the mouse (pressed true/false: button down/up).
+    static void Pointer(Vector3 p, TouchPhase phase, bool? pressed)
+    {
+        if (Touching) Touch(p, phase); else Input.SetMouse(p, pressed);
+        Frames(1);
+    }
+
     static void Touch(Vector3 p, TouchPhase phase)
     {
         Input.SetTouches(new Touch { position = new Vector2(p.x, p.y), phase = phase });
@@ -142,13 +162,16 @@ public static class Program
             + "mode " + clGameData.pGame.pMode + ", menu " + sub;
     }
 
-    // Score, energy, weapon, level, the ship's angle about the axis, and the active objects in each playfield folder.
+    // Score, energy, weapon, level, the ship's angle about the axis, the carousel's active index and cursor when one is
+    // placed, and the active objects in each playfield folder.
     static void Status()
     {
         clGameData.stProperties p = clGameData.pProperties;
         Console.Write("[status] score " + p.pScore + ", energy " + p.pEnergy + ", weapon " + p.pWeapon + ", level " + p.pLevel
             + ", paused " + clGameData.pPaused + ", best " + (clGameRefs.pProfileManager == null ? 0 : clGameRefs.pProfileManager.mGetScore()));
         if (clGameRefs.pPlayer != null) Console.Write(", angle " + Mathf.RoundToInt(clGameRefs.pPlayer.pObject.transform.eulerAngles.z));
+        if (carousel != null)
+            Console.Write(string.Format(CultureInfo.InvariantCulture, ", carousel {0}, cursor {1:0.##}", carousel.GetActiveIndex(), carousel.transform.Find("Cursor").localPosition.x));
         GameObject playfield = GameObject.Find("Playfield");
         if (playfield != null)
             foreach (Transform folder in playfield.transform)

@@ -1,6 +1,7 @@
 // The scene's part: the objects that the game's scene holds and that the scripts look up by name,
 // with the inspector values that the scripts read. Prefabs come from the engine stand-in's
 // Resources rule.
+using System.Collections.Generic;
 using UnityEngine;
 
 public static class Scene
@@ -61,6 +62,26 @@ public static class Scene
             popup.pLabels[i] = Child(button.transform, "Label", Vector3.zero).AddComponent<TextMesh>();
         }
         return popup;
+    }
+
+    /// <summary>
+    /// A swipe carousel as a sub-menu's content holds it, in front of the menu camera: the collider and body that
+    /// clSwipeControl requires (the collider covers the screen's middle band, world y -2 to 2, screen y 230 to 538),
+    /// blocks 4 by 3 world units with spacing 1 by 0 (a block's step is 500 pixels of drag), and n blocks added
+    /// through the control's own AppendBlock.
+    /// </summary>
+    public static clSwipeControl Carousel(int n)
+    {
+        GameObject root = new GameObject("Carousel");
+        root.SetActive(false);
+        root.AddComponent<BoxCollider2D>().size = new Vector2(14f, 4f);
+        clSwipeControl carousel = root.AddComponent<clSwipeControl>();
+        carousel.blockSize = new Vector2(4f, 3f);
+        carousel.blockSpacing = new Vector2(1f, 0f);
+        carousel.blocks = new List<clSwipeControlBlock>();
+        root.SetActive(true);
+        for (int i = 0; i < n; i++) carousel.AppendBlock();
+        return carousel;
     }
 
     static GameObject Child(Transform parent, string name, Vector3 localPosition)

@@ -77,4 +77,18 @@ public class MenuTests
         Game.Run("post BTN_FACEBOOK");
         Assert.Contains("[OpenURL] https://www.facebook.com/", Game.Output.ToString());
     }
+
+    [Fact]
+    public void CarouselSnapsFlingsAndTakesOnlyDragsThatStartOnIt()
+    {
+        Game.Start();
+        Game.Run("click 358 269", "carousel 4", "frames 60");
+        clSwipeControl carousel = Game.Find("Carousel").GetComponent<clSwipeControl>();
+        Game.Run("drag 800 384 300 384 120", "frames 120");
+        Assert.Equal(1, carousel.GetActiveIndex());
+        Game.Run("drag 600 384 400 384 3", "frames 120");
+        Assert.Equal(3, carousel.GetActiveIndex());
+        Game.Run("send Carousel TravelToBlockIndex 0", "frames 120", "drag 800 700 300 700 60", "frames 120");
+        Assert.Equal(0, carousel.GetActiveIndex());
+    }
 }

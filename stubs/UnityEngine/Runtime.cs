@@ -49,7 +49,8 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int b) { return up.Contains(b); }
         public static bool GetMouseButton(int b) { return held.Contains(b); }
         public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
-        public static bool GetButton(string name) { return false; }
+        // "Track", the input button that the swipe carousel reads, is the left mouse button.
+        public static bool GetButton(string name) { return name == "Track" && held.Contains(0); }
         public static int touchCount { get { return touchList.Count; } }
         public static Touch GetTouch(int i) { return touchList[i]; }
 
