@@ -89,6 +89,7 @@ public class clBarrierManager : MonoBehaviour
 			else 
 			{ 
 				aEntry.pTimeCount += pDeltaTime;
+				aCounter++;
 			}
 		}
 	}					

@@ -92,7 +92,7 @@ public class clBoss_A : clBoss {
 						pTransform.position = new Vector3(0.0f, 0.0f, pTransform.position.z);
 
 						// Move back.
-						pTransform.Translate(0.0f, 0.0f, -cMOVE_SPEED*pDeltaTime);
+						pTransform.Translate(0.0f, 0.0f, cMOVE_SPEED*pDeltaTime);
 						pMesh.transform.localPosition = new Vector3(
 							pMesh.transform.localPosition.x,
 							pMesh.transform.localPosition.y,

@@ -91,13 +91,18 @@ public class clEnemyManager : MonoBehaviour {
 						queueIndex++;
 					}
 				}
+				else {
+					queueIndex++;
+				}
 				// The timer restarts after every release, so the next path, or the next wave's
 				// first path, waits a full release interval.
 				queEntry.pTimeCount = 0.0f;
 
 			}
-			else
+			else {
 				queEntry.pTimeCount += pDeltaTime;
+				queueIndex++;
+			}
 
 		}
 

@@ -410,6 +410,7 @@ public class clGameManager : MonoBehaviour
         pWave.pEntryIndex = 0;
         pTimeRelease = 0.0f;
         pDelayCounter = 0.0f;
+        pBossWaveCount = 0;
 
         pResetGame = enResetGame.Null;
         pRetryGame = enRetryGame.Null;

@@ -470,26 +470,23 @@ public class clHUD : MonoBehaviour
         {
             pWeapon.pValue = clGameData.pProperties.pWeapon;
 
-            // Every light whose threshold the value has reached is rescaled; lights above the
-            // value keep their current scale. Example: weapon 50 scales lights 0 and 1 to 1 and
-            // light 2 to 0.5.
-            if (pWeapon.pValue >= 0)
-                mUpdateGreenLight(0, 0.0f);
+            // Every light is rescaled; lights above the value go to 0. Example: weapon 50 scales
+            // lights 0 and 1 to 1, light 2 to 0.5 and lights 3 and 4 to 0.
+            mUpdateGreenLight(0, 0.0f);
+            mUpdateGreenLight(1, 20.0f);
+            mUpdateGreenLight(2, 40.0f);
+            mUpdateGreenLight(3, 60.0f);
+            mUpdateGreenLight(4, 80.0f);
 
-            if (pWeapon.pValue >= 20)
-                mUpdateGreenLight(1, 20.0f);
-
-            if (pWeapon.pValue >= 40)
-                mUpdateGreenLight(2, 40.0f);
-
-            if (pWeapon.pValue >= 60)
-                mUpdateGreenLight(3, 60.0f);
-
-            if (pWeapon.pValue >= 80)
-                mUpdateGreenLight(4, 80.0f);
-
-            // Runs after pWeapon.pValue is updated because the level checks read it.
-            mParticlesGreenLight();
+            // Runs after pWeapon.pValue is updated because the level checks read it. Each call
+            // moves the level one step, so it repeats until the level settles when the value
+            // jumps past several thresholds at once.
+            int vLevel;
+            do
+            {
+                vLevel = pWeapon.pLevel;
+                mParticlesGreenLight();
+            } while (vLevel != pWeapon.pLevel);
         }
 
         // Runs on every call, even when nothing changed, so a score that passes the stored best is

@@ -75,6 +75,7 @@ void mProcessQueue() {
 
 		} else {
 			_entry.pTimeCount += pDeltaTime;
+			_index++;
 		}
 	}
 

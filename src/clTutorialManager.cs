@@ -80,7 +80,11 @@ public class clTutorialManager : MonoBehaviour
 					clGameRefs.pPlayer.pScript.mSetEnergyFull();
 				}
 			}
-			else lEntry.pTimeCount += pDeltaTime;
+			else
+			{
+				lEntry.pTimeCount += pDeltaTime;
+				lIdx++;
+			}
 		}		
 	}
 	

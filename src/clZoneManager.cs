@@ -91,6 +91,7 @@ public class clZoneManager : MonoBehaviour
             wEntry = (clEntry)pQueue.pEntry[wEntryIndex];
  
             wWaveIndex = wEntry.pWaveIndex;
+            wKeep = false;
  
             do
             {
@@ -113,8 +114,8 @@ public class clZoneManager : MonoBehaviour
  
                     if (wPatternIndex < wPattermLength)
                     {
-                        // Marks that some pattern still had segments to spawn during this call,
-                        // which keeps the entry from being removed at its end.
+                        // Marks that some pattern of this entry still had segments to spawn during
+                        // this call, which keeps the entry from being removed at its end.
                         wKeep = true;
  
                         do
@@ -160,7 +161,8 @@ public class clZoneManager : MonoBehaviour
                     }
  
                     // A following step with zero delay is handled in the same pass; otherwise the
-                    // entry waits, and only this branch moves wEntryIndex on.
+                    // entry waits and wEntryIndex moves on, as it does for a waiting or restarted
+                    // entry; only a removed entry leaves it, since the next one shifts into its slot.
                     if ((wWaveIndex = ++wEntry.pWaveIndex) < wEntry.pWave.Length)
                     {
                         if (wEntry.pWave[wWaveIndex].pTimeSpawnWave == 0f)
@@ -181,6 +183,7 @@ public class clZoneManager : MonoBehaviour
                         if (wKeep == true)
                         {
                             wEntry.pWaveIndex = 0;
+                            wEntryIndex++;
                             break;
                         }
                         else
@@ -193,6 +196,7 @@ public class clZoneManager : MonoBehaviour
                 else
                 {
                     wEntry.pTimeCountWave += pDeltaTime;
+                    wEntryIndex++;
                     break;
                 }
             } while(true);

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -56,6 +57,23 @@ public class PlayTests
         Assert.True(Game.Until(() => Active("PRO_"), 1000));
     }
 
+    // The weapon value can jump past several lights at once, up or down.
+    [Fact]
+    public void WeaponGaugeFollowsJumpsBothWays()
+    {
+        StartWithoutTutorial();
+        Assert.True(Game.Until(() => Game.Playing, 1000));
+        clHUD hud = GameObject.Find("HUD").GetComponent<clHUD>();
+        clGameData.pProperties.pWeapon = 100;
+        Game.Run("frames 1");
+        Assert.Equal(5, hud.pWeapon.pLevel);
+        Assert.NotNull(Game.Find("HUD_WeaponFullPower"));
+        clGameData.pProperties.pWeapon = 10;
+        Game.Run("frames 1");
+        Assert.Equal(0, hud.pWeapon.pLevel);
+        Assert.Equal(Vector3.zero, hud.pGreenLight[4].localScale);
+    }
+
     [Fact]
     public void ProjectilesDestroyEnemiesWhoseExplosionsThenEnd()
     {
@@ -83,6 +101,30 @@ public class PlayTests
         Assert.Null(clGameRefs.pPlayer);
     }
 
+    // Two waves queued on a manager at once, as the game manager queues them when one wave's release comes while
+    // another is still running, each release their first element on the same frame.
+    static void BothQueuedWavesRelease(string prefix, int perWave, Action queueBoth)
+    {
+        Func<GameObject[]> active = () => Engine.Objects.Where(o => o.activeInHierarchy && o.name.StartsWith(prefix)).ToArray();
+        GameObject[] before = active();
+        int released = 0;
+        queueBoth();
+        Assert.True(Game.Until(() => (released = active().Except(before).Count()) > 0 || (before = active()) == null, 600));
+        Assert.Equal(2 * perWave, released);
+    }
+
+    [Fact]
+    public void WavesQueuedTogetherReleaseSideBySide()
+    {
+        StartWithoutTutorial();
+        Assert.True(Game.Until(() => Game.Playing, 1000));
+        BothQueuedWavesRelease("TUT_", 1, () => { clGameRefs.pTutorialManager.pScript.mAddToQueue(clTutorialDefs.cTUTORIAL_WAVE_A); clGameRefs.pTutorialManager.pScript.mAddToQueue(clTutorialDefs.cTUTORIAL_WAVE_B); });
+        BothQueuedWavesRelease("BAR_C", 1, () => { clGameRefs.pBarrierManager.pScript.mAddToQueue(clBarrierDefs.cBARRIER_WAVE_A); clGameRefs.pBarrierManager.pScript.mAddToQueue(clBarrierDefs.cBARRIER_WAVE_A); });
+        BothQueuedWavesRelease("ENY_I", 1, () => { clGameRefs.pEnemyManager.pScript.mAddToQueue(clEnemyDefs.cENEMY_WAVE_J); clGameRefs.pEnemyManager.pScript.mAddToQueue(clEnemyDefs.cENEMY_WAVE_J); });
+        BothQueuedWavesRelease("MIN_", 1, () => { clGameRefs.pMineManager.pScript.mAddToQueue(clMineDefs.cMINE_WAVE_A); clGameRefs.pMineManager.pScript.mAddToQueue(clMineDefs.cMINE_WAVE_A); });
+        BothQueuedWavesRelease("ZON_", clZoneDefs.cZONE_PATTERN_A.Length, () => { clGameRefs.pZoneManager.pScript.mAddToQueue(clZoneDefs.cZONE_WAVE_A); clGameRefs.pZoneManager.pScript.mAddToQueue(clZoneDefs.cZONE_WAVE_B); });
+    }
+
     // The engine calls mEventBtRetry by name from an event that scene content wires up; the start's send does that.
     [Fact]
     public void RetryStartsANewGameWithoutTheMenu()
@@ -95,6 +137,20 @@ public class PlayTests
         Assert.True(Game.Until(() => Game.Playing && clGameData.pProperties.pScore > 0, 3000));
         Assert.Null(clMenuManager.GetInstance().pSubMenu);
         Assert.Contains("[Audio] loop Game", Game.Output.ToString());
+    }
+
+    // The boss comes after two hard waves of one game (level 2 is the first hard wave, 3 the second); the ship's energy
+    // is kept up so that it lives to see them.
+    [Fact]
+    public void RetriedGameCountsHardWavesToTheBossAfresh()
+    {
+        const int hard = 2, boss = 3;
+        StartWithoutTutorial();
+        Assert.True(Game.Until(() => { if (Game.Playing) clGameRefs.pPlayer.pScript.mSetEnergyFull(); return clGameData.pProperties.pLevel == 3; }, 10000));
+        Game.Run("send GameManager mEventBtRetry");
+        Assert.True(Game.Until(() => clGameData.pProperties.pLevel == 1, 120));
+        Assert.True(Game.Until(() => { if (Game.Playing) clGameRefs.pPlayer.pScript.mSetEnergyFull(); return clGameData.pProperties.pLevel == 3 || clGameRefs.pGameManager.pModeIdx == boss; }, 10000));
+        Assert.Equal(hard, clGameRefs.pGameManager.pModeIdx);
     }
 
     [Fact]
