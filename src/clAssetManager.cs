@@ -419,6 +419,7 @@ public class clAssetManager : MonoBehaviour
 					lLocal.pScript.pID			= aID;		
 				}	
 				lLocal.pTransform.position	= aPosition;
+				lLocal.pTransform.localScale	= aScale;
 				// Rotation is reset first so the angle is absolute and not added to a previous
 				// hand-out's rotation. Transform.Rotate takes degrees, about the local Z axis.
 				lLocal.pTransform.rotation	= Quaternion.identity;					
@@ -450,6 +451,7 @@ public class clAssetManager : MonoBehaviour
 					lLocal.pScript.pID			= aID;		
 				}	
 				lLocal.pTransform.position	= aPosition;
+				lLocal.pTransform.localScale	= aScale;
 				// Same as the angle overload, but it takes the rotation whole instead of building
 				// it from a Z angle.
 				lLocal.pTransform.rotation	= aRotation;
@@ -644,9 +646,9 @@ public class clAssetManager : MonoBehaviour
 		}
 
 		pCacheIndex++;			
-		// Reports true only when the counter equals 6 exactly, which happens right after the call
-		// that caches tutorial items in step 5.
-		lResult															= pCacheIndex == 6;		
+		// Reports true only when the counter equals 7 exactly, which happens right after the call
+		// that caches projectiles in step 6.
+		lResult															= pCacheIndex == 7;		
 
 		return lResult;
 	}

@@ -115,6 +115,7 @@ public struct clParticleData {
 		}
 
 		taggedForDestruction = true;
+		forceTimeToLive = true;
 		lifeTime = timeToLive;
 		deathTagTimeStamp = Time.time;
 		particleSystem.loop = false;

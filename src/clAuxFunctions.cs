@@ -101,8 +101,8 @@ public class clAuxFunctions {
 	}
 	
 	public static string mFormatValue( int aValue, int aNumDigits ) {	
-		// Pads to at least seven digits with separators; 1234 becomes "0,001,234".
-		return aValue.ToString("0,000,000");
+		// Pads to at least aNumDigits digits with separators; with seven, 1234 becomes "0,001,234".
+		return aValue.ToString("#," + new string('0', aNumDigits));
 	}
 	
 	public static string mBoxStringAtCharCount( int aCharCount, string aString )

@@ -310,7 +310,7 @@ public class clBoss_B : clBoss {
 				Quaternion vRotation = pTransform.rotation;
 				
 				if(i == 1) { // Right side of ship.
-					vRotation.z += 180.0f;
+					vRotation *= Quaternion.Euler(0.0f, 0.0f, 180.0f);
 				}
 
 				clMine pScript = pMine.GetComponent<clMine>();

@@ -45,10 +45,10 @@ public class clDeformation : MonoBehaviour {
         // The angle grows by 2 per second and is passed to Mathf.Cos and Mathf.Sin, which read it
         // as radians.
         currentAngle += 2.0f * Time.deltaTime;
-        // Clamp the size of the "currentAngle" variable to 360 to help prevent floating point errors.
-        if (currentAngle > 360.0f)
+        // Clamp the size of the "currentAngle" variable to one turn (2 pi radians) to help prevent floating point errors.
+        if (currentAngle > 2.0f * Mathf.PI)
         {
-            currentAngle = currentAngle - 360.0f;
+            currentAngle = currentAngle - 2.0f * Mathf.PI;
         }
 
         float radius = 6f;

@@ -185,7 +185,8 @@ void Update()
                 
                 activeSubMenuIndex = SUB_IDX_NONE;
                 
-                objectShredder.RegisterForDestruction(pSubMenu.gameObject.name, pSubMenu.gameObject, TIME_TO_DELETE_OLD_SUB_MENU_DELAY, true);
+                if (pSubMenu != null)
+                    objectShredder.RegisterForDestruction(pSubMenu.gameObject.name, pSubMenu.gameObject, TIME_TO_DELETE_OLD_SUB_MENU_DELAY, true);
                 pSubMenu = null;
                 
                 // OFFLINE holds until RequestMenuIndex moves the state back to IDLE.
@@ -195,7 +196,8 @@ void Update()
             {
                 previousSubMenuIndex = activeSubMenuIndex;
                 
-                objectShredder.RegisterForDestruction(pSubMenu.gameObject.name, pSubMenu.gameObject, TIME_TO_DELETE_OLD_SUB_MENU_DELAY, true);
+                if (pSubMenu != null)
+                    objectShredder.RegisterForDestruction(pSubMenu.gameObject.name, pSubMenu.gameObject, TIME_TO_DELETE_OLD_SUB_MENU_DELAY, true);
                 pSubMenu = null;
                 
                 // The replacement loads in the same frame the old one is handed off;

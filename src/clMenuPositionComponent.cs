@@ -132,7 +132,7 @@ private void RecalculateOriginalPositions()
 private void UpdateWorkingTimePositionVariables()
 {
     /// update the temporary vars, so the position always will be the same (by function) for differente aspect ratios and cameras
-    if(useWorldPosition == true)
+    if(useWorldPosition == true && pCamera != null)
     {
         // for the world things
         float newX = (pOriginalShowingOffset * pCamera.aspect / 1.333333f);

@@ -378,9 +378,8 @@ public class clSwipeControl : MonoBehaviour
 			// shared grip.
 			if(isRollOverStateOn){
 				isRollOverStateOn = false;
+				swipeControlHasGrip = false;
 			}
-
-			swipeControlHasGrip = false;
 		}
 
 		// Auto travel closes speed*deltaTime of the gap each frame; for example, a gap of 2.5 at
