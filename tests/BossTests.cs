@@ -8,8 +8,7 @@ public class BossTests
     [Fact]
     public void BossWaveReleasesABossThatTradesShotsWithTheShip()
     {
-        Game.StartAfterTutorial();
-        Game.Run("post NTF_PLAY_GAME");
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Game.Playing, 1000));
         clGameRefs.pZoneManager.pScript.mAddToQueue(clZoneDefs.cZONE_WAVE_A);
         clGameRefs.pBossManager.pScript.mAddToQueue(clBossDefs.cBOSS_WAVE_A);
@@ -23,8 +22,7 @@ public class BossTests
     [Fact]
     public void BossLeavesWhenItsTimeIsUp()
     {
-        Game.StartAfterTutorial();
-        Game.Run("post NTF_PLAY_GAME");
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Game.Playing, 1000));
         clGameRefs.pBossManager.pScript.mAddToQueue(clBossDefs.cBOSS_WAVE_A);
         Assert.True(Game.Until(() => Game.Find("BOS_A") != null, 100));
@@ -33,7 +31,7 @@ public class BossTests
         Game.Run("key left");
         Assert.True(Game.Until(() => Mathf.Abs(clGameRefs.pPlayer.pObject.transform.eulerAngles.z - 180f) < 10f, 2000));
         Game.Run("key none");
-        Assert.True(Game.Until(() => { clGameRefs.pPlayer.pScript.mSetEnergyFull(); return !boss.gameObject.activeSelf; }, 4000));
+        Assert.True(Game.UntilWithFullEnergy(() => !boss.gameObject.activeSelf, 4000));
         Assert.Equal(150f, boss.transform.position.z, 0);
         Assert.True(Game.Playing);
     }

@@ -36,6 +36,13 @@ static class Game
         Start(keepSave: true);
     }
 
+    /// <summary>Starts after the tutorial and asks for play, as the main menu's play button does.</summary>
+    public static void StartWithoutTutorial()
+    {
+        StartAfterTutorial();
+        Run("post NTF_PLAY_GAME");
+    }
+
     public static void Run(params string[] commands)
     {
         foreach (string c in commands) Program.Command(c);
@@ -46,6 +53,12 @@ static class Game
     {
         for (int i = 0; i < frames && !done(); i++) Run("frames 1");
         return done();
+    }
+
+    /// <summary>As Until, with the ship's energy kept full each frame of play so that it lives on.</summary>
+    public static bool UntilWithFullEnergy(Func<bool> done, int frames)
+    {
+        return Until(() => { if (Playing) clGameRefs.pPlayer.pScript.mSetEnergyFull(); return done(); }, frames);
     }
 
     public static GameObject Find(string name)

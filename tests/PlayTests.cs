@@ -5,12 +5,6 @@ using Xunit;
 
 public class PlayTests
 {
-    static void StartWithoutTutorial()
-    {
-        Game.StartAfterTutorial();
-        Game.Run("post NTF_PLAY_GAME");
-    }
-
     static bool Active(string prefix)
     {
         return Engine.Objects.Any(o => o.activeInHierarchy && o.name.StartsWith(prefix));
@@ -19,7 +13,7 @@ public class PlayTests
     [Fact]
     public void PlayReleasesWavesAndCountsTheScoreOnTheHud()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Active("ENY_") && clGameData.pProperties.pScore > 0, 3000));
         Assert.Equal(clAuxFunctions.mFormatValue(clGameData.pProperties.pScore, 7), GameObject.Find("HUD").GetComponentsInChildren<TextMesh>()[0].text);
         Assert.Contains("[Audio] loop Game", Game.Output.ToString());
@@ -38,7 +32,7 @@ public class PlayTests
     [Fact]
     public void SteeringTurnsTheShip()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Game.Run("key left");
         Assert.True(Game.Until(() => clGameRefs.pPlayer != null && clGameRefs.pPlayer.pObject.transform.eulerAngles.z != 0f, 1000));
         Game.Run("key none");
@@ -61,7 +55,7 @@ public class PlayTests
     [Fact]
     public void WeaponGaugeFollowsJumpsBothWays()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Game.Playing, 1000));
         clHUD hud = GameObject.Find("HUD").GetComponent<clHUD>();
         clGameData.pProperties.pWeapon = 100;
@@ -77,7 +71,7 @@ public class PlayTests
     [Fact]
     public void ProjectilesDestroyEnemiesWhoseExplosionsThenEnd()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Active("EnemyExplosion"), 20000));
         GameObject explosion = Engine.Objects.First(o => o.activeInHierarchy && o.name.StartsWith("EnemyExplosion"));
         Assert.True(Game.Until(() => explosion == null, 300));
@@ -86,7 +80,7 @@ public class PlayTests
     [Fact]
     public void PauseStopsPlayThenContinuesOrLeavesForTheMenu()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Game.Playing, 1000));
         Game.Run("press HUD");
         int score = clGameData.pProperties.pScore;
@@ -106,17 +100,22 @@ public class PlayTests
     static void BothQueuedWavesRelease(string prefix, int perWave, Action queueBoth)
     {
         Func<GameObject[]> active = () => Engine.Objects.Where(o => o.activeInHierarchy && o.name.StartsWith(prefix)).ToArray();
-        GameObject[] before = active();
         int released = 0;
         queueBoth();
-        Assert.True(Game.Until(() => (released = active().Except(before).Count()) > 0 || (before = active()) == null, 600));
+        for (int i = 0; i < 600 && released == 0; i++)
+        {
+            GameObject[] before = active();
+            Game.Run("frames 1");
+            released = active().Except(before).Count();
+        }
+        Assert.True(released > 0);
         Assert.Equal(2 * perWave, released);
     }
 
     [Fact]
     public void WavesQueuedTogetherReleaseSideBySide()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Game.Playing, 1000));
         BothQueuedWavesRelease("TUT_", 1, () => { clGameRefs.pTutorialManager.pScript.mAddToQueue(clTutorialDefs.cTUTORIAL_WAVE_A); clGameRefs.pTutorialManager.pScript.mAddToQueue(clTutorialDefs.cTUTORIAL_WAVE_B); });
         BothQueuedWavesRelease("BAR_C", 1, () => { clGameRefs.pBarrierManager.pScript.mAddToQueue(clBarrierDefs.cBARRIER_WAVE_A); clGameRefs.pBarrierManager.pScript.mAddToQueue(clBarrierDefs.cBARRIER_WAVE_A); });
@@ -129,7 +128,7 @@ public class PlayTests
     [Fact]
     public void RetryStartsANewGameWithoutTheMenu()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => clGameData.pProperties.pScore > 0, 3000));
         Game.Output.GetStringBuilder().Clear();
         Game.Run("send GameManager mEventBtRetry");
@@ -145,18 +144,18 @@ public class PlayTests
     public void RetriedGameCountsHardWavesToTheBossAfresh()
     {
         const int hard = 2, boss = 3;
-        StartWithoutTutorial();
-        Assert.True(Game.Until(() => { if (Game.Playing) clGameRefs.pPlayer.pScript.mSetEnergyFull(); return clGameData.pProperties.pLevel == 3; }, 10000));
+        Game.StartWithoutTutorial();
+        Assert.True(Game.UntilWithFullEnergy(() => clGameData.pProperties.pLevel == 3, 10000));
         Game.Run("send GameManager mEventBtRetry");
         Assert.True(Game.Until(() => clGameData.pProperties.pLevel == 1, 120));
-        Assert.True(Game.Until(() => { if (Game.Playing) clGameRefs.pPlayer.pScript.mSetEnergyFull(); return clGameData.pProperties.pLevel == 3 || clGameRefs.pGameManager.pModeIdx == boss; }, 10000));
+        Assert.True(Game.UntilWithFullEnergy(() => clGameData.pProperties.pLevel == 3 || clGameRefs.pGameManager.pModeIdx == boss, 10000));
         Assert.Equal(hard, clGameRefs.pGameManager.pModeIdx);
     }
 
     [Fact]
     public void GameOverKeepsTheBestScoreForTheNextRunAndTheLeaderboard()
     {
-        StartWithoutTutorial();
+        Game.StartWithoutTutorial();
         Assert.True(Game.Until(() => Game.Over, 40000));
         int best = clGameRefs.pProfileManager.mGetScore();
         Assert.True(best > 0);
