@@ -96,7 +96,7 @@ public class clBoss : clMonoBase {
 				switch(aLocal) {
 					
 					case false :
-						pPar.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder(101);
+						pPar.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder(clGameDefs.cGAME_ELEMENT_PARTICLE);
 						pPar.transform.position = aPosition;
 						break;
 						

@@ -41,7 +41,7 @@ public class clBoss_A : clBoss {
 	private readonly int cANIM_STATE_ENTER = Animator.StringToHash("Base Layer.BossA_01");
 	private readonly int cANIM_STATE_EXIT = Animator.StringToHash("Base Layer.BossA_06");
 
-	private readonly int[] cSOUND_SPEECH = {24, 25, 26};
+	private readonly int[] cSOUND_SPEECH = {clGameDefs.cSOUND_BOSS_SPEECH_01, clGameDefs.cSOUND_BOSS_SPEECH_02, clGameDefs.cSOUND_BOSS_SPEECH_03};
 
 	/// <summary>
 	/// Health per leg, indexed by the same leg id that clBossHit passes to mHit.
@@ -65,7 +65,7 @@ public class clBoss_A : clBoss {
 					);
 				}
 				else {
-					clGameRefs.pSoundManager.mPlaySound(27);
+					clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_SPEECH_04);
 					pPrgCtrl = enPrgCtrl.Idle;
 				}
 
@@ -116,7 +116,7 @@ public class clBoss_A : clBoss {
 
 				// Disable boss.
 				gameObject.SetActive(false);
-				clGameRefs.pSoundManager.mPlaySound(30, 0.5f);
+				clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CPU_EXCELLENT, 0.5f);
 				clGameRefs.pGameManager.mChangeMode();
 				break;
 		}
@@ -171,7 +171,7 @@ public class clBoss_A : clBoss {
 					false
 				);
 
-					clGameRefs.pSoundManager.mPlaySound(28);
+					clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_LEG_BURST);
 
 					// Play vocals.
 					if(pNumLegs > 0) {
@@ -196,7 +196,7 @@ public class clBoss_A : clBoss {
 					false
 				);
 
-				clGameRefs.pSoundManager.mPlaySound(23);
+				clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_EXPLODES);
 
 				clGameRefs.pMainCamera.pScript.mAddFlash(0.5f);
 				
@@ -213,7 +213,7 @@ public class clBoss_A : clBoss {
 
 		if(pLiveTime > cLIVE_TIME) {
 
-			clGameRefs.pSoundManager.mPlaySound(26);
+			clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_SPEECH_03);
 
 			pAnimator.Play(cANIM_STATE_EXIT);
 			pPrgCtrl = enPrgCtrl.Exit;
@@ -243,7 +243,7 @@ public class clBoss_A : clBoss {
 					clProjectile pScript = null;
 
 					if(clGameData.pGame.pMode != clGameData.enGameMode.End) {
-						clGameRefs.pSoundManager.mPlaySound(29);
+						clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_FIRE);
 					}
 
 					for(int i=0; i<3; i++) {

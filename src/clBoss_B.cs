@@ -61,7 +61,7 @@ public class clBoss_B : clBoss {
 
 	private readonly int cANIM_STATE_EXIT = Animator.StringToHash("Base Layer.BossB_02");
 
-	private readonly int[] cSOUND_SPEECH = {24, 25, 26, 27};
+	private readonly int[] cSOUND_SPEECH = {clGameDefs.cSOUND_BOSS_SPEECH_01, clGameDefs.cSOUND_BOSS_SPEECH_02, clGameDefs.cSOUND_BOSS_SPEECH_03, clGameDefs.cSOUND_BOSS_SPEECH_04};
 
 	/// <summary>
 	/// Health per leg, indexed by the leg id from clBossHit.
@@ -122,7 +122,7 @@ public class clBoss_B : clBoss {
 								false
 							);
 							
-							clGameRefs.pSoundManager.mPlaySound(28);
+							clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_LEG_BURST);
 
 							clGameRefs.pMainCamera.pScript.mAddFlash(0.05f);
 
@@ -147,7 +147,7 @@ public class clBoss_B : clBoss {
 								false
 							);
 
-							clGameRefs.pSoundManager.mPlaySound(28);
+							clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_LEG_BURST);
 
 							clGameRefs.pMainCamera.pScript.mAddFlash(0.05f);
 
@@ -174,7 +174,7 @@ public class clBoss_B : clBoss {
 					false
 				);
 
-				clGameRefs.pSoundManager.mPlaySound(23);
+				clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_EXPLODES);
 
 				clGameRefs.pMainCamera.pScript.mAddFlash(0.5f);
 				
@@ -208,7 +208,7 @@ public class clBoss_B : clBoss {
 
 		if(pLiveTime > cLIVE_TIME) {
 
-			clGameRefs.pSoundManager.mPlaySound(26);
+			clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_SPEECH_03);
 
 			pAnimator.Play(cANIM_STATE_EXIT);
 			pPrgCtrl = enPrgCtrl.Exit;
@@ -258,7 +258,7 @@ public class clBoss_B : clBoss {
 					clProjectile pScript = null;
 
 					if(clGameData.pGame.pMode != clGameData.enGameMode.End) {
-						clGameRefs.pSoundManager.mPlaySound(29);
+						clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_FIRE);
 					}
 
 					for(int i=0; i<2; i++) {
@@ -346,7 +346,7 @@ public class clBoss_B : clBoss {
 					);
 				}
 				else {
-					clGameRefs.pSoundManager.mPlaySound(27);
+					clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BOSS_SPEECH_04);
 					pPrgCtrl = enPrgCtrl.Idle;
 				}
 				
@@ -388,7 +388,7 @@ public class clBoss_B : clBoss {
 
 				// Disable boss.
 				gameObject.SetActive(false);
-				clGameRefs.pSoundManager.mPlaySound(30, 0.5f);
+				clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CPU_EXCELLENT, 0.5f);
 				clGameRefs.pGameManager.mChangeMode();
 				break;
 		}

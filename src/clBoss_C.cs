@@ -35,7 +35,7 @@ public class clBoss_C : clBoss {
 	/// play the same animator state.
 	/// </summary>
 	private readonly int cANIM_STATE_EXIT 		= Animator.StringToHash("Base Layer.BossC_01");
-	private readonly int[] cSOUND_SPEECH = {24, 25, 26}; 
+	private readonly int[] cSOUND_SPEECH = {clGameDefs.cSOUND_BOSS_SPEECH_01, clGameDefs.cSOUND_BOSS_SPEECH_02, clGameDefs.cSOUND_BOSS_SPEECH_03}; 
 	
 	[System.Serializable] public class clLeg {
 		public GameObject pGameObject;
@@ -88,7 +88,7 @@ public class clBoss_C : clBoss {
 					
 					mFireParticle( "BossLegBurst", pLeg[aID].pWeapon.transform.position, false );
 
-					clGameRefs.pSoundManager.mPlaySound( 28 );	//	boss leg destroyed
+					clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_LEG_BURST );	//	boss leg destroyed
 					// The speech sound and the 1.5 scale kick play only while other legs remain;
 					// losing the last leg leads to the kill effects below instead.
 					if ( pNumLegs > 0 ) {
@@ -103,7 +103,7 @@ public class clBoss_C : clBoss {
 
 			if ( pNumLegs == 0 ) {
 				mFireParticle( "BossExplodeC", transform.position, false );
-				clGameRefs.pSoundManager.mPlaySound( 23 );	//	boss destroyed
+				clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_EXPLODES );	//	boss destroyed
 		
 				clGameRefs.pMainCamera.pScript.mAddFlash( 0.5f );
 	            pPrgCtrl = enPrgCtrl.Killed;
@@ -118,7 +118,7 @@ public class clBoss_C : clBoss {
 	private void mAliveTime() {
 		pLiveTime += pDeltaTime;
 		if ( pLiveTime > cLIVE_TIME ) {
-			clGameRefs.pSoundManager.mPlaySound( 26 );	//	boss has left
+			clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_SPEECH_03 );	//	boss has left
 		    pAnimator.Play( cANIM_STATE_EXIT );
 		    pPrgCtrl = enPrgCtrl.Exit;		
 		} 	
@@ -145,7 +145,7 @@ public class clBoss_C : clBoss {
 					clProjectile aScript = null;
 
 					if ( clGameData.pGame.pMode != clGameData.enGameMode.End ) {
-						clGameRefs.pSoundManager.mPlaySound( 29 );	//	boss fire
+						clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_FIRE );	//	boss fire
 					}
 
 					// Each active leg spawns its own projectile at its weapon's world position,
@@ -188,7 +188,7 @@ public class clBoss_C : clBoss {
 				    pTransform.Translate( 0.0f, 0.0f, -cMOVE_SPEED * pDeltaTime );
 				    pMesh.transform.localPosition = new Vector3( pMesh.transform.localPosition.x, pMesh.transform.localPosition.y, 0.0f );
 			    } else {
-					clGameRefs.pSoundManager.mPlaySound( 27 );	// boss enter
+					clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_SPEECH_04 );	// boss enter
 					pPrgCtrl = enPrgCtrl.Idle;
 				}
 		    	break;
@@ -213,7 +213,7 @@ public class clBoss_C : clBoss {
 		    case enPrgCtrl.Killed :
 		    	mPoints();
 				gameObject.SetActive( false );
-				clGameRefs.pSoundManager.mPlaySound( 30, 0.5f );	//	next wave
+				clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_CPU_EXCELLENT, 0.5f );	//	next wave
 				clGameRefs.pGameManager.mChangeMode();
 		    	break;
 	    }

@@ -36,7 +36,7 @@ public class clBoss_D : clBoss {
 	private readonly int cANIM_STATE_STEP_02	= Animator.StringToHash("Base Layer.BossD_03_1");
 	private readonly int cANIM_STATE_STEP_03	= Animator.StringToHash("Base Layer.BossD_03_2");
 	private readonly int cANIM_STATE_EXIT 		= Animator.StringToHash("Base Layer.BossD_02");
-	private readonly int[] cSOUND_SPEECH = {24, 25, 26, 27}; 
+	private readonly int[] cSOUND_SPEECH = {clGameDefs.cSOUND_BOSS_SPEECH_01, clGameDefs.cSOUND_BOSS_SPEECH_02, clGameDefs.cSOUND_BOSS_SPEECH_03, clGameDefs.cSOUND_BOSS_SPEECH_04}; 
 	
 	[System.Serializable] public class clLeg {
 		public GameObject pGameObject;
@@ -86,7 +86,7 @@ public class clBoss_D : clBoss {
 
 					mFireParticle( "BossLegBurst", pLeg[aID].pWeapon.transform.position, false );
 
-					clGameRefs.pSoundManager.mPlaySound( 28 );	//	boss leg destroyed
+					clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_LEG_BURST );	//	boss leg destroyed
 					// Only legs lost before the last one play speech and kick the scale to 1.5,
 					// which mPushAway then eases back.
 					if ( pNumLegs > 0 ) {
@@ -101,7 +101,7 @@ public class clBoss_D : clBoss {
 			
 			if ( pNumLegs == 0 ) {
 				mFireParticle( "BossExplodeC", transform.position, false );
-				clGameRefs.pSoundManager.mPlaySound( 23 );	//	boss destroyed
+				clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_EXPLODES );	//	boss destroyed
 		
 				clGameRefs.pMainCamera.pScript.mAddFlash( 0.5f );
 	            pPrgCtrl = enPrgCtrl.Killed;
@@ -116,7 +116,7 @@ public class clBoss_D : clBoss {
 	private void mAliveTime() {
 		pLiveTime += pDeltaTime;
 		if ( pLiveTime > cLIVE_TIME ) {
-			clGameRefs.pSoundManager.mPlaySound( 27 );	//	boss has left
+			clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_SPEECH_04 );	//	boss has left
 		    pAnimator.Play( cANIM_STATE_EXIT );
 		    pPrgCtrl = enPrgCtrl.Exit;		
 		} 	
@@ -153,7 +153,7 @@ public class clBoss_D : clBoss {
 				clProjectile aScript = null;
 
 				if ( clGameData.pGame.pMode != clGameData.enGameMode.End ) {
-					clGameRefs.pSoundManager.mPlaySound( 29 );	//	boss fire
+					clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_FIRE );	//	boss fire
 				}
 
 				for ( int pCont = 0 ; pCont < cLEGS_NUM; pCont++ ) {
@@ -204,7 +204,7 @@ public class clBoss_D : clBoss {
 				    pTransform.Translate( 0.0f, 0.0f, -cMOVE_SPEED * pDeltaTime );
 				    pMesh.transform.localPosition = new Vector3( pMesh.transform.localPosition.x, pMesh.transform.localPosition.y, 0.0f );
 			    } else {
-					clGameRefs.pSoundManager.mPlaySound( 27 );	//	boss enter
+					clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_BOSS_SPEECH_04 );	//	boss enter
 					pPrgCtrl = enPrgCtrl.Idle;
 				}
 		    	break;
@@ -232,7 +232,7 @@ public class clBoss_D : clBoss {
 		    case enPrgCtrl.Killed :
 		    	mPoints();
 				gameObject.SetActive( false );
-				clGameRefs.pSoundManager.mPlaySound( 30, 0.5f );	//	next wave
+				clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_CPU_EXCELLENT, 0.5f );	//	next wave
 				clGameRefs.pGameManager.mChangeMode();
 		    	break;
 		    	

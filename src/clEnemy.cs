@@ -46,7 +46,7 @@ public class clEnemy : clMonoBase {
 	}
 
 
-	public readonly int[] cSOUND_KILL = { 1, 2, 3 };
+	public readonly int[] cSOUND_KILL = { clGameDefs.cSOUND_ENEMY_KILL1, clGameDefs.cSOUND_ENEMY_KILL2, clGameDefs.cSOUND_ENEMY_KILL3 };
 	
 	public const float 	cMOVE_SPEED			= -40.0f;
 	public const float	cROTATION_SPEED		=  80.0f;
@@ -222,7 +222,7 @@ public class clEnemy : clMonoBase {
 				aObject.name = aParticle;
 				switch ( aLocal ) {
 					case false :
-						aObject.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder( 101 );
+						aObject.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder( clGameDefs.cGAME_ELEMENT_PARTICLE );
 						aObject.transform.position = aPosition;
 						aObject.transform.rotation = aRotation;
 						break;
@@ -253,7 +253,7 @@ public class clEnemy : clMonoBase {
 				aObject.name = aParticle;
 				switch ( aLocal ) {
 					case false :
-						aObject.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder( 101 );
+						aObject.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder( clGameDefs.cGAME_ELEMENT_PARTICLE );
 						aObject.transform.position = aPosition;
 						break;
 						

@@ -209,7 +209,7 @@ public class clGameManager : MonoBehaviour
         lObject.name = "Player_A";
         // Needs clGameRefs.pPlayfield to be set, because the player is parented under the
         // playfield's first folder.
-        lObject.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder(0);
+        lObject.transform.parent = clGameRefs.pPlayfield.pScript.mGetParentFolder(clGameDefs.cGAME_ELEMENT_PLAYER);
         clGameRefs.pPlayer = new clGenericHolder<clPlayer>();
         // The holder is stored in clGameRefs so that other scripts can reach the object and its
         // script; mHoldersDestroy later destroys it and nulls the holder.
@@ -564,7 +564,7 @@ public class clGameManager : MonoBehaviour
             clGameData.pGame.pMode != clGameData.enGameMode.Run &&                
             clGameData.pProperties.pLevel < 100)
         {
-            clGameRefs.pSoundManager.mPlaySound(47, aDelay);
+            clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CPU_SECTOR, aDelay);
             // Splits the level into digits; for example, level 23 gives 2 and 3, played half a
             // second and one second after the lead-in sound.
             int lDecimal = (clGameData.pProperties.pLevel / 10);
@@ -583,7 +583,7 @@ public class clGameManager : MonoBehaviour
         // Same 1 second fade-in as the main menu; the game state starts only when it finishes.
         if (!clScreenFader.mFade(-10, Color.black, 1.0f, 0.0f, 1.0f, true))
         {
-            clGameRefs.pSoundManager.mPlaySound(36);
+            clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CPU_WELCOME);
             mCPU_Voice(2.0f);
             // The running flag, the points preference and the rated flag are set after the fade,
             // right before waves begin.
@@ -775,7 +775,7 @@ public class clGameManager : MonoBehaviour
                         pModeIdx++;
                         clGameData.pGame.pCountScore = true;
                         clGameData.pGame.pStart = clGameData.enGameStart.Normal;
-                        clGameRefs.pSoundManager.mPlaySound(31);
+                        clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CPU_GOODLUCK);
 
                         mCPU_Voice(2.0f);
                         break;

@@ -649,7 +649,7 @@ public class clHUD : MonoBehaviour
 					{
 						pBestScore.pTime = 0.0f;
 						pBestScore.pPrgCtrl = enBestScore.ScaleIn;
-                        clGameRefs.pSoundManager.mPlaySound(12);
+                        clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BEST_SCORE);
 					}
 				break;
 
@@ -684,7 +684,7 @@ public class clHUD : MonoBehaviour
                     if (pBestScore.pPulse == 1 && pBestScore.pTime >= 0.75f)
                     {
                         pLtNewScore.pTransform.gameObject.SetActive(true);
-                        clGameRefs.pSoundManager.mPlaySound(15);
+                        clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BEST_SCORE_POP);
                         pBestScore.pPulse += 1;
                     }
 
@@ -697,7 +697,7 @@ public class clHUD : MonoBehaviour
                     if (pBestScore.pPulse == 3 && pBestScore.pTime >= 1.25f)
                     {
                         pLtNewScore.pTransform.gameObject.SetActive(true);
-                        clGameRefs.pSoundManager.mPlaySound(15);
+                        clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_BEST_SCORE_POP);
                         pBestScore.pPulse += 1;
                     }
 
@@ -750,7 +750,7 @@ public class clHUD : MonoBehaviour
 		switch(aState)
 		{
 			case clButton.enControlState.Down:
-				clGameRefs.pSoundManager.mPlaySound(0);
+				clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CLICK_TAP);
 				break;
 
 			case clButton.enControlState.Up:

@@ -68,7 +68,7 @@ public class clMenuPaused : MonoBehaviour
         switch (aState)
         {
             case clButton.enControlState.Down:
-                clGameRefs.pSoundManager.mPlaySound(0);
+                clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CLICK_TAP);
                 break;
             case clButton.enControlState.Up:
                 clGameRefs.pSoundManager.mStopMusic();
@@ -82,7 +82,7 @@ public class clMenuPaused : MonoBehaviour
         switch (aState)
         {
             case clButton.enControlState.Down:
-                clGameRefs.pSoundManager.mPlaySound(0);
+                clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CLICK_TAP);
                 break;
             case clButton.enControlState.Up:
                 this.pButton = clMenuPaused.enButton.Continue;

@@ -23,7 +23,7 @@ public GameObject pParDefault;
 /// <summary>
 /// Sound ids handed to the sound manager; mHit and the player case each pick one at random.
 /// </summary>
-readonly int[] cSOUND_KILL = new int[]{ 1, 2, 3 };
+readonly int[] cSOUND_KILL = new int[]{ clGameDefs.cSOUND_ENEMY_KILL1, clGameDefs.cSOUND_ENEMY_KILL2, clGameDefs.cSOUND_ENEMY_KILL3 };
 
 //--------------------------------------------------------------------------------------------------------------
 // METHODS

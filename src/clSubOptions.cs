@@ -54,7 +54,7 @@ public class clSubOptions:clSubMenu {
 
 		// play a sound to let the user know the kind of feedback they can expect from the system (if on)
 		if(clGameRefs.pSoundManager.mGetSoundCapabilities()){
-			clGameRefs.pSoundManager.mPlaySound(0);
+			clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CLICK_TAP);
 		}
 
 	}

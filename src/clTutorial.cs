@@ -65,7 +65,7 @@ public class clTutorial : clMonoBase
 			if (pAlpha > 0.25f && !pSound)
 			{
 				pSound = true;
-				clGameRefs.pSoundManager.mPlaySound(14);
+				clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_TUTORIAL);
 			}
 			if (pAlpha == 1.0f)
 				pPageCtrl = enPageCtrl.Idle;

@@ -203,7 +203,7 @@ public class clWormhole : MonoBehaviour {
 		pColor.pTime	= 0.0f;
 		pColor.pChange  = true;
 		
-		clGameRefs.pSoundManager.mPlaySound( 11 );
+		clGameRefs.pSoundManager.mPlaySound( clGameDefs.cSOUND_WORMHOLE );
 	}
 	
 	public void mChangeMaterial() {
