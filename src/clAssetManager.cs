@@ -62,7 +62,7 @@ public class clAssetManager : MonoBehaviour
 
 	public static class enAssetType
 	{
-		public const int Barrier			= clGameDefs.cTYPEGREMLINS;
+		public const int Barrier			= clGameDefs.cTYPEBARRIER;
 	}
 
 	/// <summary>
@@ -209,11 +209,11 @@ public class clAssetManager : MonoBehaviour
 		{
 			switch(aType)
 			{
-				// The gremlins kind is stored in the barrier list, with the barrier definitions
+				// The barrier kind is stored in the barrier list, with the barrier definitions
 				// and path.
-				case clGameDefs.cTYPEGREMLINS:
+				case clGameDefs.cTYPEBARRIER:
 					pCurrent.pFolder	= pBarriers;
-					pCurrent.pType		= clGameDefs.cTYPEGREMLINS;
+					pCurrent.pType		= clGameDefs.cTYPEBARRIER;
 					pCurrent.pTypesDef	= clBarrierDefs.cTYPES_DEF;
 					pCurrent.pAssetPath	= clBarrierDefs.cASSET_PATH;
 					break;
@@ -582,7 +582,7 @@ public class clAssetManager : MonoBehaviour
 		switch(pCacheIndex)
 		{
 			case 0:
-				mCreateAssetCache(clGameDefs.cTYPEGREMLINS, 
+				mCreateAssetCache(clGameDefs.cTYPEBARRIER, 
 								  0, 
 								  clBarrierDefs.cTYPE_COUNT, 
 								  clBarrierDefs.cASSET_PATH, 

@@ -111,13 +111,13 @@ public class clBoss : clMonoBase {
 
 		// Adds the fifth point value to the score and spawns the matching point asset at the
 		// origin.
-		clGameData.pProperties.pScore += clPointDefs.cVALUES[4];
+		clGameData.pProperties.pScore += clPointDefs.cVALUES[clPointDefs.cPOINT_E];
 
-		string vPath = clPointDefs.cASSET_PATH + clPointDefs.cTYPES_DEF[4].pAssetPath;
+		string vPath = clPointDefs.cASSET_PATH + clPointDefs.cTYPES_DEF[clPointDefs.cPOINT_E].pAssetPath;
 		GameObject pPoint = UnityEngine.Object.Instantiate(Resources.Load(vPath)) as GameObject;
 
 		clPoint pScript = pPoint.GetComponent<clPoint>();
-		pScript.mDefaults(102, 4, 0.0f, 0.0f);
+		pScript.mDefaults(clGameDefs.cGAME_ELEMENT_POINTS, clPointDefs.cPOINT_E, 0.0f, 0.0f);
 		pPoint.transform.position = new Vector3(0.0f, 0.0f, 0.0f);
 	}
 }

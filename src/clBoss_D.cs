@@ -185,9 +185,9 @@ public class clBoss_D : clBoss {
 						if ( aFire ) {
 							Vector3 pPosition = pLeg[pCont].pWeapon.position;
 							pPosition.z -= 1.5f;
-			 				aGameObject = clGameRefs.pAssetManager.pScript.mCreateAsset( 100, 7 );
+			 				aGameObject = clGameRefs.pAssetManager.pScript.mCreateAsset( clGameDefs.cGAME_ELEMENT_PROJECTILE, clProjectileDefs.cPROJECTILE_X );
 							aScript = aGameObject.GetComponent< clProjectile >();
-							aScript.mDefaults( 100, 7, 0.0f, 0.0f );
+							aScript.mDefaults( clGameDefs.cGAME_ELEMENT_PROJECTILE, clProjectileDefs.cPROJECTILE_X, 0.0f, 0.0f );
 			       			aScript.mSetUp( pPosition, aRotation );
 		     	 			aGameObject.SetActive( true );
 						}

@@ -124,9 +124,9 @@ public class clEnemy : clMonoBase {
 				if ( pWeapon.pTimeRate > pWeapon.pRate ) {
 					pWeapon.pTimeRate	= 0.0f;
 
-					GameObject aGameObj = clGameRefs.pAssetManager.pScript.mCreateAsset( 100, 1 );
+					GameObject aGameObj = clGameRefs.pAssetManager.pScript.mCreateAsset( clGameDefs.cGAME_ELEMENT_PROJECTILE, clProjectileDefs.cPROJECTILE_B );
 					clProjectile aScript = aGameObj.GetComponent<clProjectile>();
-					aScript.mDefaults( 100, 1, 0.0f, 0.0f );
+					aScript.mDefaults( clGameDefs.cGAME_ELEMENT_PROJECTILE, clProjectileDefs.cPROJECTILE_B, 0.0f, 0.0f );
 					aScript.mSetUp( pTransform.position.z, pMesh.localPosition.y, pTransform.rotation );
 					
 					aGameObj.SetActive( true );

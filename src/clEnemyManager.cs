@@ -67,13 +67,13 @@ public class clEnemyManager : MonoBehaviour {
 				int enemyID = queEntry.pWave[waveIndex].pEnemyID;
 				int pathIndex = queEntry.pPathIndex;
 
-				GameObject enemyPrefab = clGameRefs.pAssetManager.pScript.mCreateAsset(3, enemyID);
+				GameObject enemyPrefab = clGameRefs.pAssetManager.pScript.mCreateAsset(clGameDefs.cGAME_ELEMENT_ENEMY, enemyID);
 				float angle = queEntry.pWave[waveIndex].pPath[pathIndex].pAngle;
 
 				clEnemy enemy = enemyPrefab.GetComponent<clEnemy>();
-				// The path's angle goes to mDefaults with speed 0, using the same type number 3 as
+				// The path's angle goes to mDefaults with speed 0, using the same element type as
 				// the asset request above; mSetUp then takes the path and the wave's weapons.
-				enemy.mDefaults(3, enemyID, angle, 0.0f);
+				enemy.mDefaults(clGameDefs.cGAME_ELEMENT_ENEMY, enemyID, angle, 0.0f);
 				enemy.mSetUp(queEntry.pWave[waveIndex].pPath[pathIndex], queEntry.pWave[waveIndex].pWeapons);
 
 				enemyPrefab.SetActive(true);

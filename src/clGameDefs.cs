@@ -142,7 +142,7 @@ public class clGameDefs  {
 	public const int cGAME_ELEMENT_POINTS		= 102;
 
 	// The same codes as asset kinds for clAssetManager and element kinds for clPlayfield's folders.
-	public const int cTYPEGREMLINS				= cGAME_ELEMENT_BARRIER;
+	public const int cTYPEBARRIER				= cGAME_ELEMENT_BARRIER;
 	public const int cTYPEENEMY					= cGAME_ELEMENT_ENEMY;
 	public const int cTYPEBOSS					= cGAME_ELEMENT_BOSS;
 	public const int cTYPEMINE					= cGAME_ELEMENT_MINE;

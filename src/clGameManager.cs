@@ -313,7 +313,7 @@ public class clGameManager : MonoBehaviour
             clGameRefs.pMenuManager.pScript.RequestMenuIndex(0);
         }
         // Menu music is track 0, looping; play uses track 1 and the boss uses track 2.
-        clGameRefs.pSoundManager.mPlayMusic(0, true, 0);
+        clGameRefs.pSoundManager.mPlayMusic(clGameDefs.cMUSIC_MENU, true, 0);
     }
 
     //******************************************************************************
@@ -550,7 +550,7 @@ public class clGameManager : MonoBehaviour
         }
 
         clGameRefs.pMainCamera.pScript.mSetFilters();
-        clGameRefs.pSoundManager.mPlayMusic(1, true, 0);
+        clGameRefs.pSoundManager.mPlayMusic(clGameDefs.cMUSIC_GAME, true, 0);
 
         // mStart runs on the following frames and switches to Game once the fade-in ends.
         pPrgCtrl = enPrgCtrl.Start;
@@ -745,7 +745,7 @@ public class clGameManager : MonoBehaviour
                 // A boss entry also swaps the wormhole material and starts boss music track 2;
                 // both are swapped back when the boss wave ends.
                 clGameRefs.pWormhole.pScript.mChangeMaterial();
-                clGameRefs.pSoundManager.mPlayMusic(2, true, 0);
+                clGameRefs.pSoundManager.mPlayMusic(clGameDefs.cMUSIC_BOSS, true, 0);
             }
 
             if (lType == typeof(clMineDefs))
@@ -826,7 +826,7 @@ public class clGameManager : MonoBehaviour
                         mModeLoop();
                         clGameData.pProperties.pLevel++;
                         clGameRefs.pWormhole.pScript.mChangeMaterial();
-                        clGameRefs.pSoundManager.mPlayMusic(1, true, 0);
+                        clGameRefs.pSoundManager.mPlayMusic(clGameDefs.cMUSIC_GAME, true, 0);
                         mCPU_Voice(2.0f);
                     break;
                 }

@@ -71,7 +71,7 @@ public class clSubOptions:clSubMenu {
 
 		// if user is turning on music then lets play the current song.
 		if(clGameRefs.pSoundManager.mGetMusicCapabilities()){
-			clGameRefs.pSoundManager.mPlayMusic(0, true, 0);
+			clGameRefs.pSoundManager.mPlayMusic(clGameDefs.cMUSIC_MENU, true, 0);
 		}
 		else{
 			clGameRefs.pSoundManager.mStopMusic();

@@ -131,11 +131,11 @@ public class clZoneManager : MonoBehaviour
                                 //ASSET
 								GameObject wZoneObject;
 								
-                                // Creates the segment through the shared asset manager with 4 and
+                                // Creates the segment through the shared asset manager with the zone type and
                                 // the segment ID, the same pair given to mDefaults.
-                                wZoneObject=clGameRefs.pAssetManager.pScript.mCreateAsset(4, wSegmentIndex);
+                                wZoneObject=clGameRefs.pAssetManager.pScript.mCreateAsset(clGameDefs.cGAME_ELEMENT_ZONE, wSegmentIndex);
                                 clZone wZone=wZoneObject.GetComponent<clZone>();
-                                wZone.mDefaults(4, wSegmentIndex, 0f, 0f);
+                                wZone.mDefaults(clGameDefs.cGAME_ELEMENT_ZONE, wSegmentIndex, 0f, 0f);
                                 // Position comes from cPOSITIONS by segment ID and colour from
                                 // pMaterial by zone ID; the object is activated only after this
                                 // setup.
