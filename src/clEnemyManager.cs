@@ -25,20 +25,20 @@ public class clEnemyManager : MonoBehaviour {
 		public clEnemyDefs.stEnemyWaveDef[] pWave;
 
 		public clEntry(clEnemyDefs.stEnemyWaveDef[] aWave) {
-			this.pWaveIndex = 0;
-			this.pPathIndex = 0;
-			this.pTimeCount = 0.0f;
-			this.pWave = aWave;
+			pWaveIndex = 0;
+			pPathIndex = 0;
+			pTimeCount = 0.0f;
+			pWave = aWave;
 		}
 
 	}// End of Class 'clEntry'.
 
 
 	public class clQueue {
-		public List<clEnemyManager.clEntry> pEntry;
+		public List<clEntry> pEntry;
 
 		public clQueue() {
-			this.pEntry = new List<clEnemyManager.clEntry>();
+			pEntry = new List<clEntry>();
 		}
 
 	}// End of Class 'clQueue'.
@@ -46,7 +46,7 @@ public class clEnemyManager : MonoBehaviour {
 
 	private bool pEnabled;
 	private float pDeltaTime;
-	private clEnemyManager.clQueue pQueue = new clEnemyManager.clQueue();
+	private clQueue pQueue = new clQueue();
 
 
 
@@ -54,11 +54,11 @@ public class clEnemyManager : MonoBehaviour {
 	private void mProcessQueue() {
 		// The count is read before the loop, so a removal inside the loop does not change how many
 		// passes run.
-		int waveCount = this.pQueue.pEntry.Count;
+		int waveCount = pQueue.pEntry.Count;
 		int queueIndex = 0;
 
 		for (int i = 0; i < waveCount; i++) {
-			clEnemyManager.clEntry queEntry = this.pQueue.pEntry[queueIndex];
+			clEntry queEntry = pQueue.pEntry[queueIndex];
 
 			int waveIndex = queEntry.pWaveIndex;
 			// With a pTimeRelease of 0.5 and three paths, that wave's three enemies appear about
@@ -79,13 +79,11 @@ public class clEnemyManager : MonoBehaviour {
 				enemyPrefab.SetActive(true);
 
 				queEntry.pPathIndex += 1;
-				int numOfPaths = queEntry.pWave[waveIndex].pPath.Length;
-				if (queEntry.pPathIndex == numOfPaths) {
+				if (queEntry.pPathIndex == queEntry.pWave[waveIndex].pPath.Length) {
 					queEntry.pPathIndex = 0;
 					queEntry.pWaveIndex++;
-					int numOfWaves = queEntry.pWave.Length;
-					if (queEntry.pWaveIndex >= numOfWaves) {
-						this.pQueue.pEntry.Remove(queEntry);
+					if (queEntry.pWaveIndex >= queEntry.pWave.Length) {
+						pQueue.pEntry.Remove(queEntry);
 					}
 					else {
 						queueIndex++;
@@ -111,38 +109,38 @@ public class clEnemyManager : MonoBehaviour {
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mAddToQueue(clEnemyDefs.stEnemyWaveDef[] aWaveDef) {
-		clEnemyManager.clEntry queue = new clEnemyManager.clEntry(aWaveDef);
-		this.pQueue.pEntry.Add(queue);
+		clEntry queue = new clEntry(aWaveDef);
+		pQueue.pEntry.Add(queue);
 
 	}// End of Function 'mAddToQueue'.
 
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mClearQueue() {
-		this.pQueue.pEntry.Clear();
+		pQueue.pEntry.Clear();
 
 	}// End of Function 'mClearQueue'.
 
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mEnabled(bool aEnable) {
-		this.pEnabled = aEnable;
+		pEnabled = aEnable;
 
 	}// End of Function 'mEnabled'.
 
 
 	/////////////////////////////////////////////////////////////////////////
 	void Start () {
-		this.pEnabled = true;
+		pEnabled = true;
 
 	}// End of Function 'Start'.
 
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
-			this.mProcessQueue();
+		if (pEnabled && !clGameData.pPaused) {
+			pDeltaTime = Time.deltaTime;
+			mProcessQueue();
 		}
 
 	}// End of Function 'Update'.

@@ -14,17 +14,17 @@ public class clEnemy_A : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mMove() {
-		this.pCurrentTime += this.pDeltaTime;
-		this.pTransform.Translate (0.0f, 0.0f, -40 * this.pDeltaTime);
+		pCurrentTime += pDeltaTime;
+		pTransform.Translate (0.0f, 0.0f, -40 * pDeltaTime);
 
-		if (this.pCurrentTime < this.pPath.pEnemySteps [this.pIndex].pDuration) {
-			this.pTransform.Rotate (0.0f, 0.0f, 80 * this.pDeltaTime * this.pPath.pEnemySteps [this.pIndex].pDirection);
+		if (pCurrentTime < pPath.pEnemySteps [pIndex].pDuration) {
+			pTransform.Rotate (0.0f, 0.0f, 80 * pDeltaTime * pPath.pEnemySteps [pIndex].pDirection);
 
 		} else {
-			this.pCurrentTime = 0.0f;
+			pCurrentTime = 0.0f;
 			// The frame that ends a step only resets the timer; after the last step the path
 			// repeats from step 0.
-			this.pIndex = ((this.pIndex + 1) < this.pPath.pEnemySteps.Length) ? (this.pIndex + 1) : 0;
+			pIndex = ((pIndex + 1) < pPath.pEnemySteps.Length) ? (pIndex + 1) : 0;
 		}
 
 	}// End of Function 'mMove'.
@@ -33,11 +33,11 @@ public class clEnemy_A : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pGame.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
+		if (pEnabled && !clGameData.pGame.pPaused) {
+			pDeltaTime = Time.deltaTime;
 
-			this.mMove();
-			this.mWeapon ();
+			mMove();
+			mWeapon ();
 		}
 	}
 

@@ -9,17 +9,17 @@ public class clEnemy_B : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mMove() {
-		this.pCurrentTime += this.pDeltaTime;
-		this.pTransform.Translate (0.0f, 0.0f, -40 * this.pDeltaTime);
+		pCurrentTime += pDeltaTime;
+		pTransform.Translate (0.0f, 0.0f, -40 * pDeltaTime);
 		
-		if (this.pCurrentTime < this.pPath.pEnemySteps [this.pIndex].pDuration) {
+		if (pCurrentTime < pPath.pEnemySteps [pIndex].pDuration) {
 			// The roll rate is 80 degrees per second times pDirection, so a direction of -1 rolls
 			// the other way.
-			this.pTransform.Rotate (0.0f, 0.0f, 80 * this.pDeltaTime * this.pPath.pEnemySteps [this.pIndex].pDirection);
+			pTransform.Rotate (0.0f, 0.0f, 80 * pDeltaTime * pPath.pEnemySteps [pIndex].pDirection);
 			
 		} else {
-			this.pCurrentTime = 0.0f;
-			this.pIndex = ((this.pIndex + 1) < this.pPath.pEnemySteps.Length) ? (this.pIndex + 1) : 0;
+			pCurrentTime = 0.0f;
+			pIndex = ((pIndex + 1) < pPath.pEnemySteps.Length) ? (pIndex + 1) : 0;
 		}
 		
 	}// End of Function 'mMove'.
@@ -28,11 +28,11 @@ public class clEnemy_B : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pGame.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
+		if (pEnabled && !clGameData.pGame.pPaused) {
+			pDeltaTime = Time.deltaTime;
 			
-			this.mMove();
-			this.mWeapon ();
+			mMove();
+			mWeapon ();
 		}
 	}
 

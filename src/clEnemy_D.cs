@@ -11,15 +11,15 @@ public class clEnemy_D : clEnemy {
 	public void mMove() {
 		// pCurrentTime counts seconds since the current step began and is compared with that
 		// step's pDuration.
-		this.pCurrentTime += this.pDeltaTime;
-		this.pTransform.Translate (0.0f, 0.0f, -40 * this.pDeltaTime);
+		pCurrentTime += pDeltaTime;
+		pTransform.Translate (0.0f, 0.0f, -40 * pDeltaTime);
 		
-		if (this.pCurrentTime < this.pPath.pEnemySteps [this.pIndex].pDuration) {
-			this.pTransform.Rotate (0.0f, 0.0f, 80 * this.pDeltaTime * this.pPath.pEnemySteps [this.pIndex].pDirection);
+		if (pCurrentTime < pPath.pEnemySteps [pIndex].pDuration) {
+			pTransform.Rotate (0.0f, 0.0f, 80 * pDeltaTime * pPath.pEnemySteps [pIndex].pDirection);
 			
 		} else {
-			this.pCurrentTime = 0.0f;
-			this.pIndex = ((this.pIndex + 1) < this.pPath.pEnemySteps.Length) ? (this.pIndex + 1) : 0;
+			pCurrentTime = 0.0f;
+			pIndex = ((pIndex + 1) < pPath.pEnemySteps.Length) ? (pIndex + 1) : 0;
 		}
 		
 	}// End of Function 'mMove'.
@@ -28,11 +28,11 @@ public class clEnemy_D : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pGame.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
+		if (pEnabled && !clGameData.pGame.pPaused) {
+			pDeltaTime = Time.deltaTime;
 			
-			this.mMove();
-			this.mWeapon ();
+			mMove();
+			mWeapon ();
 		}
 	}
 }// End of Class 'clEnemy_D'.

@@ -9,17 +9,17 @@ public class clEnemy_E : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mMove() {
-		this.pCurrentTime += this.pDeltaTime;
-		this.pTransform.Translate (0.0f, 0.0f, -40 * this.pDeltaTime);
+		pCurrentTime += pDeltaTime;
+		pTransform.Translate (0.0f, 0.0f, -40 * pDeltaTime);
 		
-		if (this.pCurrentTime < this.pPath.pEnemySteps [this.pIndex].pDuration) {
-			this.pTransform.Rotate (0.0f, 0.0f, 80 * this.pDeltaTime * this.pPath.pEnemySteps [this.pIndex].pDirection);
+		if (pCurrentTime < pPath.pEnemySteps [pIndex].pDuration) {
+			pTransform.Rotate (0.0f, 0.0f, 80 * pDeltaTime * pPath.pEnemySteps [pIndex].pDirection);
 			
 		} else {
-			this.pCurrentTime = 0.0f;
+			pCurrentTime = 0.0f;
 			// With three steps the index runs 0, 1, 2, 0, and the path keeps cycling for as long
 			// as the enemy lives.
-			this.pIndex = ((this.pIndex + 1) < this.pPath.pEnemySteps.Length) ? (this.pIndex + 1) : 0;
+			pIndex = ((pIndex + 1) < pPath.pEnemySteps.Length) ? (pIndex + 1) : 0;
 		}
 		
 	}// End of Function 'mMove'.
@@ -28,11 +28,11 @@ public class clEnemy_E : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pGame.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
+		if (pEnabled && !clGameData.pGame.pPaused) {
+			pDeltaTime = Time.deltaTime;
 			
-			this.mMove();
-			this.mWeapon ();
+			mMove();
+			mWeapon ();
 		}
 	}
 }// End of Class 'clEnemy_E'.

@@ -41,19 +41,19 @@ public class clEnemy_G : clEnemy {
 		base.mDefaults (aType, aID, aAngle, aSpeed);
 
 		// Override
-		this.pMesh.localPosition = new Vector3 (0.0f, cMESH_LOCAL_POSITION_Y, 0.0f);
-		this.pMesh.localRotation = Quaternion.identity; // Weird rotation, so this resets it.
-		this.pCollider.center = new Vector3 (this.pCollider.center.x, cMESH_LOCAL_POSITION_Y, this.pCollider.center.z);
+		pMesh.localPosition = new Vector3 (0.0f, cMESH_LOCAL_POSITION_Y, 0.0f);
+		pMesh.localRotation = Quaternion.identity; // Weird rotation, so this resets it.
+		pCollider.center = new Vector3 (pCollider.center.x, cMESH_LOCAL_POSITION_Y, pCollider.center.z);
 
-		this.pJump.pCtrl = enJumpCtrl.Idle;
-		this.pJump.pStep = 0.0f;
+		pJump.pCtrl = enJumpCtrl.Idle;
+		pJump.pStep = 0.0f;
 		// Starting pTime at the Idle limit makes the first Idle frame fire, if armed, and start
 		// rising at once.
-		this.pJump.pTime = 0.25f;
-		this.pJump.pSourceY = this.pMesh.localPosition.y;
+		pJump.pTime = 0.25f;
+		pJump.pSourceY = pMesh.localPosition.y;
 		// From the rest height of -4.5 the source is not above 0, so the target is -4.5 + 3 =
 		// -1.5.
-		this.pJump.pTargetY = (this.pJump.pSourceY > 0.0f) ? this.pJump.pSourceY - 3.0f : this.pJump.pSourceY + 3.0f;
+		pJump.pTargetY = (pJump.pSourceY > 0.0f) ? pJump.pSourceY - 3.0f : pJump.pSourceY + 3.0f;
 
 	}// End of Function 'mDefaults'.
 
@@ -62,7 +62,7 @@ public class clEnemy_G : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mMove() {
-		this.pTransform.Translate (0.0f, 0.0f, -40.0f * this.pDeltaTime);
+		pTransform.Translate (0.0f, 0.0f, -40.0f * pDeltaTime);
 
 	}// End of Function 'mMove'.
 
@@ -70,11 +70,11 @@ public class clEnemy_G : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	private void mFireWeapon() {
-		if (this.pWeapon.pAvailable) {
+		if (pWeapon.pAvailable) {
 			// Shots start only once the enemy is below z 100, and clearing pEnabled stops the
 			// repeated Idle calls from firing again until MoveDn re-arms it.
-			if ( (this.pTransform.position.z < 100.0f) && (this.pWeapon.pEnabled) ) {
-				this.pWeapon.pEnabled = false;
+			if ( (pTransform.position.z < 100.0f) && (pWeapon.pEnabled) ) {
+				pWeapon.pEnabled = false;
 
 				GameObject bulletPrefab = clGameRefs.pAssetManager.pScript.mCreateAsset (100, 1);
 				clProjectile bullet = bulletPrefab.GetComponent<clProjectile>();
@@ -82,7 +82,7 @@ public class clEnemy_G : clEnemy {
 			
 				// The bullet starts at the enemy's world z, the mesh's current jump height and the
 				// enemy's rotation.
-				bullet.mSetUp (this.pTransform.position.z, this.pMesh.localPosition.y, this.pTransform.rotation);
+				bullet.mSetUp (pTransform.position.z, pMesh.localPosition.y, pTransform.rotation);
 
 				bulletPrefab.SetActive (true);
 			}
@@ -97,55 +97,55 @@ public class clEnemy_G : clEnemy {
 		float jumpTime;
 		float sTransY;
 
-		switch (this.pJump.pCtrl) {
+		switch (pJump.pCtrl) {
 
 			case enJumpCtrl.Idle : {
-				this.pJump.pTime += this.pDeltaTime;
+				pJump.pTime += pDeltaTime;
 				// Fire off a projectile when the enemy is idle.
-				this.mFireWeapon();
+				mFireWeapon();
 
-				if (this.pJump.pTime > 0.25f) {
-					this.pJump.pTime = 0.0f;
-					this.pJump.pCtrl = enJumpCtrl.MoveUp;
+				if (pJump.pTime > 0.25f) {
+					pJump.pTime = 0.0f;
+					pJump.pCtrl = enJumpCtrl.MoveUp;
 				}
 
 			} break;
 		
 			
 			case enJumpCtrl.MoveUp: {
-				this.pJump.pTime += this.pDeltaTime;
+				pJump.pTime += pDeltaTime;
 				// The rise takes 0.5 s and the fall 0.3 s; Mathf.SmoothStep clamps pStep, so a
 				// frame that overshoots 1 lands exactly on the target.
 				jumpTime = 0.5f;
-				this.pJump.pStep = this.pJump.pTime / jumpTime;
+				pJump.pStep = pJump.pTime / jumpTime;
 
-				sTransY = Mathf.SmoothStep(this.pJump.pSourceY, this.pJump.pTargetY, this.pJump.pStep);
-				this.pMesh.localPosition = new Vector3(this.pMesh.localPosition.x, sTransY, this.pMesh.localPosition.z);
+				sTransY = Mathf.SmoothStep(pJump.pSourceY, pJump.pTargetY, pJump.pStep);
+				pMesh.localPosition = new Vector3(pMesh.localPosition.x, sTransY, pMesh.localPosition.z);
 				// The collider center follows the mesh, so hits match the height you can see.
-				this.pCollider.center = new Vector3(this.pCollider.center.x, sTransY, this.pCollider.center.z);
+				pCollider.center = new Vector3(pCollider.center.x, sTransY, pCollider.center.z);
 								
-				if (this.pJump.pStep >= 1) {
-					this.pJump.pTime =0.0f;
-					this.pJump.pCtrl = enJumpCtrl.MoveDn;
+				if (pJump.pStep >= 1) {
+					pJump.pTime =0.0f;
+					pJump.pCtrl = enJumpCtrl.MoveDn;
 				}
 
 			} break;
 
 
 			case enJumpCtrl.MoveDn: {
-				this.pJump.pTime += this.pDeltaTime;
+				pJump.pTime += pDeltaTime;
 				jumpTime = 0.3f;
-				this.pJump.pStep = this.pJump.pTime / jumpTime;
+				pJump.pStep = pJump.pTime / jumpTime;
 
-				sTransY = Mathf.SmoothStep(this.pJump.pTargetY, this.pJump.pSourceY, this.pJump.pStep);
-				this.pMesh.localPosition = new Vector3(this.pMesh.localPosition.x, sTransY, this.pMesh.localPosition.z);
-				this.pCollider.center = new Vector3(this.pCollider.center.x, sTransY, this.pCollider.center.z);
+				sTransY = Mathf.SmoothStep(pJump.pTargetY, pJump.pSourceY, pJump.pStep);
+				pMesh.localPosition = new Vector3(pMesh.localPosition.x, sTransY, pMesh.localPosition.z);
+				pCollider.center = new Vector3(pCollider.center.x, sTransY, pCollider.center.z);
 				
-				if (this.pJump.pStep >= 1) {
+				if (pJump.pStep >= 1) {
 					// Landing re-arms the weapon for the next Idle phase.
-					this.pWeapon.pEnabled = true;
-					this.pJump.pTime =0.0f;
-					this.pJump.pCtrl = enJumpCtrl.Idle;
+					pWeapon.pEnabled = true;
+					pJump.pTime =0.0f;
+					pJump.pCtrl = enJumpCtrl.Idle;
 				}
 
 			} break;
@@ -158,11 +158,11 @@ public class clEnemy_G : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pGame.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
+		if (pEnabled && !clGameData.pGame.pPaused) {
+			pDeltaTime = Time.deltaTime;
 
-			this.mMove();
-			this.mJump();
+			mMove();
+			mJump();
 		}
 	}
 

@@ -42,21 +42,21 @@ public class clEnemy_I : clEnemy {
 		base.mDefaults (aType, aID, aAngle, aSpeed);
 
 		// Override
-		this.pMesh.localPosition = new Vector3 (0.0f, this.cMESH_LOCAL_POSITION_Y, 0.0f);
-		this.pMesh.localRotation = Quaternion.identity;
-		this.pCollider.center = new Vector3 (this.pCollider.center.x, this.cMESH_LOCAL_POSITION_Y, this.pCollider.center.z);
+		pMesh.localPosition = new Vector3 (0.0f, cMESH_LOCAL_POSITION_Y, 0.0f);
+		pMesh.localRotation = Quaternion.identity;
+		pCollider.center = new Vector3 (pCollider.center.x, cMESH_LOCAL_POSITION_Y, pCollider.center.z);
 
-		this.pJumpers.pCtrl = enJumpCtrl.Idle;
-		this.pJumpers.pStep = 0.0f;
-		this.pJumpers.pTime = 0.0f;
-		this.pJumpers.pSourceY = this.pMesh.localPosition.y;
+		pJumpers.pCtrl = enJumpCtrl.Idle;
+		pJumpers.pStep = 0.0f;
+		pJumpers.pTime = 0.0f;
+		pJumpers.pSourceY = pMesh.localPosition.y;
 		// From -4.5 the target becomes Abs(-4.5) = 4.5, so each jump crosses to the mirrored
 		// height.
-		this.pJumpers.pTargetY = (this.pJumpers.pSourceY < 0.0f) ? Mathf.Abs(this.pJumpers.pSourceY) : -(this.pJumpers.pSourceY);
-		this.pJumpers.pSourceRX = 0.0f;
+		pJumpers.pTargetY = (pJumpers.pSourceY < 0.0f) ? Mathf.Abs(pJumpers.pSourceY) : -(pJumpers.pSourceY);
+		pJumpers.pSourceRX = 0.0f;
 		// Across each jump the mesh turns 180 degrees about x and ends upside down on the far
 		// side.
-		this.pJumpers.pTargetRX = 180.0f;
+		pJumpers.pTargetRX = 180.0f;
 
 	}// End of Function 'mDefaults'.
 
@@ -65,7 +65,7 @@ public class clEnemy_I : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	private void mMove() {
-		this.pTransform.Translate (0.0f, 0.0f, -40.0f * this.pDeltaTime);
+		pTransform.Translate (0.0f, 0.0f, -40.0f * pDeltaTime);
 
 	}// End of Function 'mMove'.
 
@@ -75,12 +75,12 @@ public class clEnemy_I : clEnemy {
 	/// only from the mJump states that call this method.
 	/// </summary>
 	private void mFireWeapon() {
-		if (this.pWeapon.pAvailable) {
+		if (pWeapon.pAvailable) {
 			GameObject bulletPrefab = clGameRefs.pAssetManager.pScript.mCreateAsset (100, 1);
 			clProjectile bullet = bulletPrefab.GetComponent<clProjectile>();
 			bullet.mDefaults (100, 1, 0.0f, 0.0f);
 			
-			bullet.mSetUp (this.pTransform.position.z, this.pMesh.localPosition.y, this.pTransform.rotation);
+			bullet.mSetUp (pTransform.position.z, pMesh.localPosition.y, pTransform.rotation);
 			
 			bulletPrefab.SetActive (true);
 		}
@@ -92,70 +92,70 @@ public class clEnemy_I : clEnemy {
 	/////////////////////////////////////////////////////////////////////////
 	private void mJump() {
 		// Nothing in the jump cycle runs, shots included, until the enemy is below z 100.
-		if (this.pTransform.position.z < 100.0f) {
+		if (pTransform.position.z < 100.0f) {
 			float jumpTime;
 			float sTransY;
 			float sTransRX;
 
-			switch (this.pJumpers.pCtrl) {
+			switch (pJumpers.pCtrl) {
 
 			    // Idle is left after a single frame, so it serves only as the first takeoff.
 			    case enJumpCtrl.Idle : {
-					this.mFireWeapon();
+					mFireWeapon();
 
-					this.pJumpers.pCtrl = enJumpCtrl.Move;
+					pJumpers.pCtrl = enJumpCtrl.Move;
 
-					this.mFireParticle("Enemy_I_Jump", Vector3.zero, this.pMesh.transform.localRotation, true, true);
+					mFireParticle("Enemy_I_Jump", Vector3.zero, pMesh.transform.localRotation, true, true);
 
 				} break;
 
 				case enJumpCtrl.Move : {
-					this.pJumpers.pTime += this.pDeltaTime;
+					pJumpers.pTime += pDeltaTime;
 					jumpTime = 0.5f;
-					this.pJumpers.pStep = this.pJumpers.pTime / jumpTime;
+					pJumpers.pStep = pJumpers.pTime / jumpTime;
 
-				    sTransY = Mathf.SmoothStep(this.pJumpers.pSourceY, this.pJumpers.pTargetY, this.pJumpers.pStep);
-					this.pMesh.localPosition = new Vector3(this.pMesh.localPosition.x, sTransY, this.pMesh.localPosition.z);
+				    sTransY = Mathf.SmoothStep(pJumpers.pSourceY, pJumpers.pTargetY, pJumpers.pStep);
+					pMesh.localPosition = new Vector3(pMesh.localPosition.x, sTransY, pMesh.localPosition.z);
 
-					sTransRX = Mathf.SmoothStep(this.pJumpers.pSourceRX, this.pJumpers.pTargetRX, this.pJumpers.pStep);
+					sTransRX = Mathf.SmoothStep(pJumpers.pSourceRX, pJumpers.pTargetRX, pJumpers.pStep);
 					// Vector2.right converts to the x axis (1, 0, 0). SmoothStep clamps pStep, so
 					// the final frame sits exactly at the target angle and height.
-					this.pMesh.localRotation = Quaternion.AngleAxis(sTransRX, Vector2.right);
-					this.pCollider.center = new Vector3(this.pCollider.center.x, sTransY, this.pCollider.center.z);
+					pMesh.localRotation = Quaternion.AngleAxis(sTransRX, Vector2.right);
+					pCollider.center = new Vector3(pCollider.center.x, sTransY, pCollider.center.z);
 					
-					if (this.pJumpers.pStep >= 1) {
-						this.mFireWeapon();
+					if (pJumpers.pStep >= 1) {
+						mFireWeapon();
 						
-						this.pJumpers.pTime = 0.0f;
-						this.pJumpers.pCtrl = enJumpCtrl.Delay;
+						pJumpers.pTime = 0.0f;
+						pJumpers.pCtrl = enJumpCtrl.Delay;
 					}
 
 				} break;
 
 				case enJumpCtrl.Delay : {
-					this.pJumpers.pTime += this.pDeltaTime;
+					pJumpers.pTime += pDeltaTime;
 
-					if (this.pJumpers.pTime > 0.5f) {
+					if (pJumpers.pTime > 0.5f) {
 						// Below z 15 the enemy stays in Delay and makes no more jumps or shots.
-						if (this.pTransform.position.z > 15.0f) {
-							this.mFireWeapon();
+						if (pTransform.position.z > 15.0f) {
+							mFireWeapon();
 							
 							// Reverse the sides.
-							float newTargetY = this.pJumpers.pSourceY;
-							float newSourceY = this.pJumpers.pTargetY;
-							this.pJumpers.pSourceY = newSourceY;
-							this.pJumpers.pTargetY = newTargetY;
+							float newTargetY = pJumpers.pSourceY;
+							float newSourceY = pJumpers.pTargetY;
+							pJumpers.pSourceY = newSourceY;
+							pJumpers.pTargetY = newTargetY;
 							
 							// Swapping the angles too makes the next flip turn from 180 back to 0.
-							float newSourceRX = this.pJumpers.pTargetRX;
-							float newTargetRX = this.pJumpers.pSourceRX;
-							this.pJumpers.pSourceRX = newSourceRX;
-							this.pJumpers.pTargetRX = newTargetRX;
+							float newSourceRX = pJumpers.pTargetRX;
+							float newTargetRX = pJumpers.pSourceRX;
+							pJumpers.pSourceRX = newSourceRX;
+							pJumpers.pTargetRX = newTargetRX;
 							
-							this.pJumpers.pTime = 0.0f;
-							this.pJumpers.pCtrl = enJumpCtrl.Move;
+							pJumpers.pTime = 0.0f;
+							pJumpers.pCtrl = enJumpCtrl.Move;
 							
-							this.mFireParticle("Enemy_I_Jump", Vector3.zero, this.pMesh.transform.localRotation, true, true);
+							mFireParticle("Enemy_I_Jump", Vector3.zero, pMesh.transform.localRotation, true, true);
 						}
 					}
 
@@ -171,11 +171,11 @@ public class clEnemy_I : clEnemy {
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pGame.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
+		if (pEnabled && !clGameData.pGame.pPaused) {
+			pDeltaTime = Time.deltaTime;
 			
-			this.mMove();
-			this.mJump();
+			mMove();
+			mJump();
 		}
 	}
 

@@ -18,47 +18,47 @@ public class clEnemy_K : clEnemy {
 
 		// Reset here as well as in OnDisable, so each set-up starts with the trail off and a fresh
 		// 0.2 s delay.
-		this.pTrail.time = -1.0f;
-		this.pHasEnabledTrail = false;
-		this.pTrailEnableElaspedTime = 0.0f;
+		pTrail.time = -1.0f;
+		pHasEnabledTrail = false;
+		pTrailEnableElaspedTime = 0.0f;
 	}// End of Function 'mDefaults'.
 
 
 	/////////////////////////////////////////////////////////////////////////
 	public void mMove() {
-		this.pTransform.Translate (0.0f, 0.0f, cMOVE_FORWARD_SPEED * this.pDeltaTime);
+		pTransform.Translate (0.0f, 0.0f, cMOVE_FORWARD_SPEED * pDeltaTime);
 
 	}// End of Function 'mMove'.
 
 
 	/////////////////////////////////////////////////////////////////////////
 	void Update () {
-		if (this.pEnabled && !clGameData.pGame.pPaused) {
-			this.pDeltaTime = Time.deltaTime;
+		if (pEnabled && !clGameData.pGame.pPaused) {
+			pDeltaTime = Time.deltaTime;
 
 
-			if (this.pHasEnabledTrail == false) {
-				this.pTrailEnableElaspedTime += this.pDeltaTime;
+			if (pHasEnabledTrail == false) {
+				pTrailEnableElaspedTime += pDeltaTime;
 
-				if (this.pTrailEnableElaspedTime > 0.2f) {
-					this.pHasEnabledTrail = true;
-					this.pTrail.time = 1.0f;
+				if (pTrailEnableElaspedTime > 0.2f) {
+					pHasEnabledTrail = true;
+					pTrail.time = 1.0f;
 				}
 			}
 
-			this.mMove();
+			mMove();
 		}
 
 		// This check sits outside the pause test, so the trail is cut even on paused frames once
 		// the enemy is behind z 0.
-		if (this.pTransform.position.z < 0.0f) {
-			this.pTrail.time = -1.0f;
+		if (pTransform.position.z < 0.0f) {
+			pTrail.time = -1.0f;
 		}
 	}// End of Function 'Update'.
 	
 	
 	void OnDisable() {
-		this.pTrail.time = -1.0f;
+		pTrail.time = -1.0f;
 	}
 
 

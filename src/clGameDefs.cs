@@ -359,8 +359,8 @@ public class clGameDefs  {
 	/// digits before lookup. The field is static readonly, but its elements can still be
 	/// reassigned.
 	/// </summary>
-	public static readonly int[] cSOUND_CPU_NUMBER = {(int)cSOUND_CPU_0, (int)cSOUND_CPU_1, (int)cSOUND_CPU_2, (int)cSOUND_CPU_3, (int)cSOUND_CPU_4,
-											 (int)cSOUND_CPU_5, (int)cSOUND_CPU_6, (int)cSOUND_CPU_7, (int)cSOUND_CPU_8, (int)cSOUND_CPU_9 };
+	public static readonly int[] cSOUND_CPU_NUMBER = {cSOUND_CPU_0, cSOUND_CPU_1, cSOUND_CPU_2, cSOUND_CPU_3, cSOUND_CPU_4,
+											 cSOUND_CPU_5, cSOUND_CPU_6, cSOUND_CPU_7, cSOUND_CPU_8, cSOUND_CPU_9 };
 	// PARTICLES
 	
 	public const string cPREFAB_PARTICLE_PATH					= "Particles/PAR_";

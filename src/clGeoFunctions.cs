@@ -13,9 +13,9 @@ public class clGeoFunctions
     /// </summary>
     public static void mRotate(float RotAng, float x, float y, ref float Nx, ref float Ny)
     {
-        RotAng *= (float)Mathf.Deg2Rad;
-        float snT = (float)Mathf.Sin(RotAng);
-        float csT = (float)Mathf.Cos(RotAng);
+        RotAng *= Mathf.Deg2Rad;
+        float snT = Mathf.Sin(RotAng);
+        float csT = Mathf.Cos(RotAng);
 
         Nx = (x * csT) - (y * snT);
         Ny = (y * csT) + (x * snT);

@@ -30,16 +30,16 @@ public class clInterpolator
 		
 		waveState = 0;
 		waveElapsedTime = 0;
-		currentState = (int)STATE_RUNNING;
+		currentState = STATE_RUNNING;
 	}
 	
 	//step interpolation control method, it need to pass pow of time (in seconds) elapsed since last call
 	//return a integer indicating the result of this step, need to pass to .. say to our graphical object ...
 	public int process()
 	{
-		int result = (int)INTERPOLATING;
+		int result = INTERPOLATING;
 		
-		if(currentState == (int)STATE_PAUSED)
+		if(currentState == STATE_PAUSED)
 			return result;
 		
 		// Time.deltaTime is 0 while timeScale is 0, so a fixed 0.016 s step keeps the value moving
@@ -48,7 +48,7 @@ public class clInterpolator
 		if(Time.timeScale == 0f)
 			pow = 0.016f;
 		
-		result = (int)clInterpolator.INTERPOLATING;
+		result = clInterpolator.INTERPOLATING;
 		
 		// The states fall through within one call, so on the frame the start delay elapses the
 		// ramp also begins.
@@ -79,7 +79,7 @@ public class clInterpolator
 				
 				currentIntepolationValue =  internalInterpolationCurrentValue;
 				
-				result = (int)clInterpolator.DIR_CHANGED;
+				result = clInterpolator.DIR_CHANGED;
 			}
 			else if( internalInterpolationCurrentValue <= 0.0f && waveDirection == -1.0f )
 			{
@@ -87,7 +87,7 @@ public class clInterpolator
 				internalInterpolationCurrentValue = 0.0f;
 				
 				currentIntepolationValue =  internalInterpolationCurrentValue;
-				result = (int)clInterpolator.COMPLETED;
+				result = clInterpolator.COMPLETED;
 			}
 			
 			//make this public ...
@@ -137,13 +137,13 @@ public class clInterpolator
 	//you wanna your object stay in current state ...
 	public void pause()
 	{
-		currentState = (int)STATE_PAUSED;
+		currentState = STATE_PAUSED;
 	}
 	
 	//get status of the interpolator, is running or paused ? .. you wanna get back to the runing state .. use start()
 	public void start()
 	{
-		currentState = (int)STATE_RUNNING;
+		currentState = STATE_RUNNING;
 	}
 	
 	//set some predefinded value, like interpolation time, the time of the delay between the state changed, the 

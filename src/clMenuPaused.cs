@@ -26,15 +26,15 @@ public class clMenuPaused : MonoBehaviour
         Continue
     }
     private bool pEnabled;
-    private clMenuPaused.enPrgCtrl pPrgCtrl;
+    private enPrgCtrl pPrgCtrl;
     private float pAlpha;
-    private clMenuPaused.enButton pButton;
+    private enButton pButton;
     /// <summary>
     /// Switches straight to Idle, so button polling begins on the second Update after Start.
     /// </summary>
     void mFadeIn()
     {
-        this.pPrgCtrl = clMenuPaused.enPrgCtrl.Idle;
+        pPrgCtrl = enPrgCtrl.Idle;
     }
     /// <summary>
     /// The event fired is the one for the button whose release set Hide; the object is destroyed
@@ -42,22 +42,22 @@ public class clMenuPaused : MonoBehaviour
     /// </summary>
     void mFadeOut()
     {
-        switch (this.pButton)
+        switch (pButton)
         {
-            case clMenuPaused.enButton.Menu:
+            case enButton.Menu:
                 clGameRefs.pGameManager.mEventBtMenu();
                 break;
-            case clMenuPaused.enButton.Continue:
+            case enButton.Continue:
                 clGameRefs.pGameManager.mEventBtContinue();
                 break;
         }
-        this.pPrgCtrl = clMenuPaused.enPrgCtrl.Null;
-        Object.Destroy(base.gameObject);
+        pPrgCtrl = enPrgCtrl.Null;
+        Object.Destroy(gameObject);
     }
     void mCheckButtons()
     {
-        this.pBtMenu.mInput();
-        this.pBtContinue.mInput();
+        pBtMenu.mInput();
+        pBtContinue.mInput();
     }
     /// <summary>
     /// Pressing only plays sound 0; releasing stops the music and commits the choice, so only the
@@ -72,8 +72,8 @@ public class clMenuPaused : MonoBehaviour
                 break;
             case clButton.enControlState.Up:
                 clGameRefs.pSoundManager.mStopMusic();
-                this.pButton = clMenuPaused.enButton.Menu;
-                this.pPrgCtrl = clMenuPaused.enPrgCtrl.Hide;
+                pButton = enButton.Menu;
+                pPrgCtrl = enPrgCtrl.Hide;
                 break;
         }
     }
@@ -85,8 +85,8 @@ public class clMenuPaused : MonoBehaviour
                 clGameRefs.pSoundManager.mPlaySound(clGameDefs.cSOUND_CLICK_TAP);
                 break;
             case clButton.enControlState.Up:
-                this.pButton = clMenuPaused.enButton.Continue;
-                this.pPrgCtrl = clMenuPaused.enPrgCtrl.Hide;
+                pButton = enButton.Continue;
+                pPrgCtrl = enPrgCtrl.Hide;
                 break;
         }
     }
@@ -96,31 +96,31 @@ public class clMenuPaused : MonoBehaviour
         // scale reduces to 3 for any nonzero aspect.
         float aspect = clGameRefs.pMainCamera.pObject.camera.aspect;
         float x = (aspect * 1f) / 1.6f;
-        this.pBanner.localScale = new Vector3(x, 1f, 1f);
+        pBanner.localScale = new Vector3(x, 1f, 1f);
         float x2 = (aspect * 4f) / 1.5f;
         float y = (aspect * 3f) / aspect;
-        this.pBlackPan.localScale = new Vector3(x2, y, 1f);
-        this.pBtMenu.mOnEvent += new System.Action<clButton.enControlState>(this.mBtMenuOnEvent);
-        this.pBtContinue.mOnEvent += new System.Action<clButton.enControlState>(this.mBtContinueOnEvent);
-        this.pPrgCtrl = clMenuPaused.enPrgCtrl.Show;
-        this.pEnabled = true;
+        pBlackPan.localScale = new Vector3(x2, y, 1f);
+        pBtMenu.mOnEvent += mBtMenuOnEvent;
+        pBtContinue.mOnEvent += mBtContinueOnEvent;
+        pPrgCtrl = enPrgCtrl.Show;
+        pEnabled = true;
     }
     void Update()
     {
-        if (!this.pEnabled)
+        if (!pEnabled)
         {
             return;
         }
-        switch (this.pPrgCtrl)
+        switch (pPrgCtrl)
         {
-            case clMenuPaused.enPrgCtrl.Show:
-                this.mFadeIn();
+            case enPrgCtrl.Show:
+                mFadeIn();
                 break;
-            case clMenuPaused.enPrgCtrl.Idle:
-                this.mCheckButtons();
+            case enPrgCtrl.Idle:
+                mCheckButtons();
                 break;
-            case clMenuPaused.enPrgCtrl.Hide:
-                this.mFadeOut();
+            case enPrgCtrl.Hide:
+                mFadeOut();
                 break;
         }
     }

@@ -49,7 +49,7 @@ public class clObjectShredder
     {
         stTargetObject st;
         st = new stTargetObject();
-        st.currentState = (int)TARGET_STATE_WAIT;
+        st.currentState = TARGET_STATE_WAIT;
         st.doUnload = doUnload;
         st.objectName = prefabName;
         st.theInstance = instance;

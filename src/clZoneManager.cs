@@ -88,7 +88,7 @@ public class clZoneManager : MonoBehaviour
         {
             clEntry wEntry;
  
-            wEntry = (clEntry)pQueue.pEntry[wEntryIndex];
+            wEntry = pQueue.pEntry[wEntryIndex];
  
             wWaveIndex = wEntry.pWaveIndex;
             wKeep = false;
