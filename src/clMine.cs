@@ -184,8 +184,8 @@ void Update() {
 //--------------------------------------------------------------------------------------------------------------
 public void mHit() {
 
-	int _mus = Random.Range(0, cSOUND_KILL.Length);
-	clGameRefs.pSoundManager.mPlaySound(cSOUND_KILL[_mus], false);
+	int _sound = Random.Range(0, cSOUND_KILL.Length);
+	clGameRefs.pSoundManager.mPlaySound(cSOUND_KILL[_sound], false);
 	// Unlike the player case in OnTriggerEnter, no explosion effect is spawned here.
 	gameObject.SetActive(false);
 }
@@ -201,8 +201,8 @@ public void OnTriggerEnter(Collider aCollider) {
 		aCollider.gameObject.transform.parent.gameObject.SetActive(false);
 		break;
 	case "Player":
-		int _mus = Random.Range(0, cSOUND_KILL.Length);
-		clGameRefs.pSoundManager.mPlaySound(cSOUND_KILL[_mus], false);
+		int _sound = Random.Range(0, cSOUND_KILL.Length);
+		clGameRefs.pSoundManager.mPlaySound(cSOUND_KILL[_sound], false);
 		// Uses the mesh's world position, since the effect is placed in the playfield folder
 		// rather than under the mine.
 		mFireParticle("MineExplode", pMesh.transform.position, false);
