@@ -83,7 +83,7 @@ public class clBoss : clMonoBase {
 		const bool WORLD_SPACE = true;
 		
 		// An empty name spawns nothing. Otherwise the prefab is loaded from Particles/PAR_ plus
-		// the name. Only non-local particles are parented under folder 101 and moved to aPosition.
+		// the name. Only non-local particles are parented under the particle folder and moved to aPosition.
 		if(aParticle.Length > 0) {
 
 			string vPath = "Particles/PAR_" + aParticle;

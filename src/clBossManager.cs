@@ -86,7 +86,7 @@ public class clBossManager : MonoBehaviour {
 
 	public void mAddToQueue(clBossDefs.stBossWaveDef[] aWaveDef) {
 
-		clBossManager.clEntry pEntry = new clEntry(aWaveDef);
+		clEntry pEntry = new clEntry(aWaveDef);
 		pQueue.pEntry.Add(pEntry);
 	}
 

@@ -742,7 +742,7 @@ public class clGameManager : MonoBehaviour
             {   
                 clBossDefs.stBossWaveDef[] lWaveDef = (clBossDefs.stBossWaveDef[])lEntry.pWave;
                 clGameRefs.pBossManager.pScript.mAddToQueue(lWaveDef); 
-                // A boss entry also swaps the wormhole material and starts boss music track 2;
+                // A boss entry also swaps the wormhole material and starts the boss music;
                 // both are swapped back when the boss wave ends.
                 clGameRefs.pWormhole.pScript.mChangeMaterial();
                 clGameRefs.pSoundManager.mPlayMusic(clGameDefs.cMUSIC_BOSS, true, 0);

@@ -48,7 +48,7 @@ public class clInterpolator
 		if(Time.timeScale == 0f)
 			pow = 0.016f;
 		
-		result = clInterpolator.INTERPOLATING;
+		result = INTERPOLATING;
 		
 		// The states fall through within one call, so on the frame the start delay elapses the
 		// ramp also begins.
@@ -79,7 +79,7 @@ public class clInterpolator
 				
 				currentIntepolationValue =  internalInterpolationCurrentValue;
 				
-				result = clInterpolator.DIR_CHANGED;
+				result = DIR_CHANGED;
 			}
 			else if( internalInterpolationCurrentValue <= 0.0f && waveDirection == -1.0f )
 			{
@@ -87,7 +87,7 @@ public class clInterpolator
 				internalInterpolationCurrentValue = 0.0f;
 				
 				currentIntepolationValue =  internalInterpolationCurrentValue;
-				result = clInterpolator.COMPLETED;
+				result = COMPLETED;
 			}
 			
 			//make this public ...

@@ -60,7 +60,7 @@ public class clMenuPaused : MonoBehaviour
         pBtContinue.mInput();
     }
     /// <summary>
-    /// Pressing only plays sound 0; releasing stops the music and commits the choice, so only the
+    /// Pressing only plays the click sound; releasing stops the music and commits the choice, so only the
     /// menu button stops music here.
     /// </summary>
     void mBtMenuOnEvent(clButton.enControlState aState)

@@ -27,13 +27,13 @@ public class clObjectShredder
         public int currentState;
         public bool doUnload;
     }
-    public List<clObjectShredder.stTargetObject> shredList;
+    public List<stTargetObject> shredList;
     public List<Texture2D> textureShredList;
     public List<Texture2D> textureRescueList;
 
     public clObjectShredder()
     {
-        shredList = new List<clObjectShredder.stTargetObject>();
+        shredList = new List<stTargetObject>();
 
         // A capacity of 30 only presets storage; both lists grow beyond it.
         textureShredList = new List<Texture2D>(30);

@@ -37,7 +37,7 @@ public static clGameDefs.stElementDef[] cTYPES_DEF = new clGameDefs.stElementDef
 /// </summary>
 public static int mGetIDByValue(int aValue) {
 
-	int _id = clPointDefs.cPOINT_A;
+	int _id = cPOINT_A;
 	for(int _i = 0; _i < cVALUES.Length; _i++) {
 		if (cVALUES[_i] == aValue) {
 			return _i;
