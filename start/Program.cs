@@ -123,7 +123,8 @@ public static class Program
         return true;
     }
 
-    static GameObject Active(string name)
+    // The first active object with that name, as the commands and the tests look objects up.
+    public static GameObject Active(string name)
     {
         return Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
     }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -63,7 +62,7 @@ static class Game
 
     public static GameObject Find(string name)
     {
-        return Engine.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
+        return Program.Active(name);
     }
 
     public static bool Playing { get { return clGameRefs.pPlayer != null && clGameData.pGame.pRunning; } }
